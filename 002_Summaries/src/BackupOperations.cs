@@ -116,7 +116,7 @@ public class BackupOperations : Form
         of.AddExtension = true;
         of.FileName = dt.Year.ToString().PadLeft(4, '0') + dt.Month.ToString().PadLeft(2, '0') + dt.Day.ToString().PadLeft(2, '0');
         of.Filter = AppResources.strBackupAuthorizedFile;
-        of.Title = AppResources.strBackupDBRestore;
+        of.Title = AppResources.strBackupDBSave;
         if (of.ShowDialog() == DialogResult.OK)
 		{
 

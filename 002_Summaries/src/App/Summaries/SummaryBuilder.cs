@@ -9,11 +9,11 @@ using System.Xml.Serialization;
         {
             // Refresh and summary share one lock, so the summary always reflects the state just
             // refreshed.
-            lock (Licensing.AppLicenseProvider.ETyyigeFG4)
+            lock (Licensing.HardwareInfo.Instance.SyncRoot)
             {
-                Licensing.AppLicenseProvider.TdYMbgaC5m(false);
+                Licensing.HardwareInfo.Instance.SetCacheEnabled(false);
                 // Arguments go in the order c, e, k, d, m, n.
-                return Licensing.AppLicenseProvider.PUAMS6TXKi(c, e, k, d, m, n);
+                return Licensing.HardwareInfo.Instance.BuildFingerprint(c, e, k, d, m, n);
             }
         }
 
