@@ -967,7 +967,7 @@ public partial class DentalPanel
 		rightLowerTooth6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 		rightLowerTooth6.TabIndex = 90;
 		rightLowerTooth6.TabStop = false;
-		rightLowerTooth6.Tag = "B";
+		rightLowerTooth6.Tag = "14";
 		rightLowerTooth7.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
 		rightLowerTooth7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
 		rightLowerTooth7.ForeColor = System.Drawing.Color.MidnightBlue;
@@ -1136,7 +1136,7 @@ public partial class DentalPanel
 		m41.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
 		m41.TabIndex = 47;
 		m41.TabStop = false;
-		m41.Tag = "C";
+		m41.Tag = "41";
 		m42.Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.World);
 		m42.ForeColor = System.Drawing.Color.MidnightBlue;
 		m42.Image = Properties.Resources.dpbutton37_Image;

@@ -17,6 +17,22 @@ public partial class DentalPanel : UserControl
 
 	private string _selectedToothCerceve;
 
+	public DentalPanel()
+	{
+		InitializeComponent();
+		foreach (Panel panel in new Panel[] { panel1, panel2 })
+		{
+			foreach (Control control in panel.Controls)
+			{
+				if (control.GetType() == typeof(ToothButton))
+				{
+					control.Click += Clicked;
+					control.Paint += Paintted;
+				}
+			}
+		}
+	}
+
 	public int ID
 	{
 		get
@@ -85,7 +101,7 @@ public partial class DentalPanel : UserControl
 				{
 					if (row["ToothNumber"].ToString() == toothButton.Tag.ToString())
 					{
-						text = row["ToothConditionImageName"].ToString() + ".bmp";
+						text = row["ToothConditionImageName"].ToString();
 						// The number part of the file name is the tag minus plus. For example, tag
 						// 17 with plus 0 gives 17, and tag 21 with plus 37 gives -16.
 						ImageAdd(toothButton, text, (Convert.ToInt32(toothButton.Tag.ToString()) - plus).ToString());
@@ -105,7 +121,8 @@ public partial class DentalPanel : UserControl
 		// A missing image file is skipped silently.
 		if (File.Exists(text))
 		{
-			Bitmap image = new Bitmap(text);
+			// Read through File, as File.Exists above, so the path is mapped the same way under Mono.
+			Bitmap image = new Bitmap(new MemoryStream(File.ReadAllBytes(text)));
 			_button.Pictures.Add(image);
 		}
 	}
@@ -119,7 +136,7 @@ public partial class DentalPanel : UserControl
 			{
 				// Tags are kept comma-terminated, as in "17,21,". A click toggles the tag in or
 				// out.
-				if (_selectedTeeth.Contains(text))
+				if (("," + _selectedTeeth).Contains("," + text + ","))
 				{
 					string text2 = "";
 					string[] array = _selectedTeeth.Split(',');
@@ -159,11 +176,11 @@ public partial class DentalPanel : UserControl
 	/// </summary>
 	private void Paintted(object sender, PaintEventArgs e)
 	{
-		if (_selectedTeeth != null && _selectedTeeth.Contains(((ToothButton)sender).Tag.ToString()))
+		if (_selectedTeeth != null && ("," + _selectedTeeth).Contains("," + ((ToothButton)sender).Tag.ToString() + ","))
 		{
 			e.Graphics.DrawLine(new Pen(Brushes.Red, 6f), new Point(e.ClipRectangle.X, e.ClipRectangle.Bottom - 3), new Point(e.ClipRectangle.Width, e.ClipRectangle.Bottom - 3));
 		}
-		if (SelectedToothCerceve != null && SelectedToothCerceve.Contains(((ToothButton)sender).Tag.ToString()))
+		if (SelectedToothCerceve == ((ToothButton)sender).Tag.ToString())
 		{
 			e.Graphics.DrawRectangle(new Pen(Brushes.DarkGreen, 3f), e.ClipRectangle);
 			e.Graphics.DrawLine(new Pen(Brushes.DarkGreen, 6f), new Point(e.ClipRectangle.X, e.ClipRectangle.Bottom - 3), new Point(e.ClipRectangle.Width, e.ClipRectangle.Bottom - 3));

@@ -489,6 +489,7 @@ public class DBCONNECT : Form
         if (dataBase == "")
         {
             MessageBox.Goster("Enter the name of the database to attach.", "Warning");
+            return;
         }
         OpenFileDialog fd = new OpenFileDialog();
         fd.Filter = "Data Files|*.mdf|All Files|*.*";
@@ -542,11 +543,11 @@ public class DBCONNECT : Form
 
                 baglan.Save("exec sp_detach_db N'" + QuoteLiteral(temp) + "'", null, false);
                 baglan.Close();
-                MessageBox.Goster("Database Deleted", "Script");
+                MessageBox.Goster("Database Detached", "Script");
             }
             catch (Exception x)
             {
-                MessageBox.Goster("Error Deleting Database : " + x.Message, "Error");
+                MessageBox.Goster("Error Detaching Database : " + x.Message, "Error");
             }
             finally
             {

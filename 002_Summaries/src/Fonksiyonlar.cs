@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 
 /// <summary>
 /// Shared helpers of the program.
@@ -19,5 +22,42 @@ public static class Fonksiyonlar
                     connection.SetParameter("@CreatedBy", SqlDbType.NVarChar, Environment.UserName),
                     connection.SetParameter("@CreatedDate", SqlDbType.DateTime, DateTime.Now)
                 });
+    }
+
+    /// <summary>
+    /// The image drawn at the given size, as JPEG bytes for an image column.
+    /// </summary>
+    public static byte[] PictureToByte(Image image, Size size)
+    {
+        using (Bitmap bitmap = new Bitmap(image, size))
+        using (MemoryStream stream = new MemoryStream())
+        {
+            bitmap.Save(stream, ImageFormat.Jpeg);
+            return stream.ToArray();
+        }
+    }
+
+    /// <summary>
+    /// The image stored in the bytes; the stream stays open for as long as the image lives.
+    /// </summary>
+    public static Image ByteToPicture(byte[] bytes)
+    {
+        return Image.FromStream(new MemoryStream(bytes));
+    }
+
+    /// <summary>
+    /// The "no picture" placeholder: a blank white picture.
+    /// </summary>
+    public static byte[] PictureYok
+    {
+        get
+        {
+            using (Bitmap blank = new Bitmap(120, 120))
+            {
+                using (Graphics g = Graphics.FromImage(blank))
+                    g.Clear(Color.White);
+                return PictureToByte(blank, blank.Size);
+            }
+        }
     }
 }

@@ -54,6 +54,26 @@ namespace QuaroRen.Tests
             Start();
         }
 
+        /// <summary>
+        /// The next file dialog gets this path typed into its file name box, then Open or Save.
+        /// </summary>
+        public static void PickFile(string path)
+        {
+            OnDialog(dialog =>
+            {
+                All(dialog).OfType<ComboBox>().ElementAt(1).Text = path;
+                // Mono's file dialog deadlocks when closed while it still draws thumbnails.
+                DateTime drawn = DateTime.Now.AddSeconds(1);
+                WaitFor(() => DateTime.Now > drawn);
+                All(dialog).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         static void Start()
         {
             if (timer != null)
@@ -70,7 +90,9 @@ namespace QuaroRen.Tests
                     }
                     else if (dialogs.Count > 0 && f.Tag as string != "answered")
                     {
+                        // A dialog shown again (the same file dialog twice) is answered again.
                         f.Tag = "answered";
+                        f.VisibleChanged += delegate { f.Tag = null; };
                         dialogs.Dequeue()(f);
                     }
                 }

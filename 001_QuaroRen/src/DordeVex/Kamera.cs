@@ -87,7 +87,6 @@ namespace DordeVex
 			}
 			base.DialogResult = System.Windows.Forms.DialogResult.OK;
 			base.Close();
-			Form.ActiveForm.Close();
 		}
 
 		private void Kamera_FormClosed(object c, FormClosedEventArgs e)

@@ -1137,5 +1137,71 @@ namespace Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static string SuccessfullyAdded {
+            get {
+                return ResourceManager.GetString("SuccessfullyAdded", resourceCulture);
+            }
+        }
+        
+        internal static string Ok {
+            get {
+                return ResourceManager.GetString("Ok", resourceCulture);
+            }
+        }
+        
+        internal static string batch {
+            get {
+                return ResourceManager.GetString("batch", resourceCulture);
+            }
+        }
+        
+        internal static string Help {
+            get {
+                return ResourceManager.GetString("Help", resourceCulture);
+            }
+        }
+        
+        internal static string NameMandatory {
+            get {
+                return ResourceManager.GetString("NameMandatory", resourceCulture);
+            }
+        }
+        
+        internal static string pleasecattype {
+            get {
+                return ResourceManager.GetString("pleasecattype", resourceCulture);
+            }
+        }
+        
+        internal static string ErrorOccured {
+            get {
+                return ResourceManager.GetString("ErrorOccured", resourceCulture);
+            }
+        }
+        
+        internal static string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+        
+        internal static string SuccessfullyDeleted {
+            get {
+                return ResourceManager.GetString("SuccessfullyDeleted", resourceCulture);
+            }
+        }
+        
+        internal static string Deleted {
+            get {
+                return ResourceManager.GetString("Deleted", resourceCulture);
+            }
+        }
+        
+        internal static string SaveChangesQuestion {
+            get {
+                return ResourceManager.GetString("SaveChangesQuestion", resourceCulture);
+            }
+        }
     }
 }

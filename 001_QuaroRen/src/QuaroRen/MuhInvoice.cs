@@ -101,6 +101,20 @@ namespace QuaroRen
         private DevExpress.XtraReports.UI.XRLabel lblTransDescription;
         private DevExpress.XtraReports.UI.XRLabel lblTransDateTime;
 
+        /// <summary>
+        /// The invoice of one cash: its movements, the treatment entries they belong to and the
+        /// users who recorded them. An unknown id gives an empty invoice.
+        /// </summary>
+        public MuhInvoice(long cashId)
+		{
+			InitializeComponent();
+			tblCashHistoryTableAdapter1.FillByCashID(dentisDataSet1.tblCashHistory, cashId);
+			tblHistoryTableAdapter1.FillByCashID(dentisDataSet1.tblHistory, cashId);
+			tblUserTableAdapter1.FillByCashID(dentisDataSet1.tblUser, cashId);
+			// The header names the user who recorded the cash; the clinic lines stay as designed.
+			if (dentisDataSet1.tblUser.Rows.Count > 0)
+				lblDoctorDetails.Text = dentisDataSet1.tblUser.Rows[0]["K_KULLANICI_ID"].ToString();
+		}
 
         /// <summary>
         /// The container is disposed only on an explicit dispose, and the base report is always
@@ -208,6 +222,8 @@ namespace QuaroRen
                 // 
                 // lblNetBalance
                 // 
+                this.lblNetBalance.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "tblCashHistory.transAmount")});
                 this.lblNetBalance.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
                 this.lblNetBalance.ForeColor = System.Drawing.Color.DarkRed;
                 this.lblNetBalance.LocationFloat = new DevExpress.Utils.PointFloat(538.5416F, 55F);
@@ -532,6 +548,8 @@ namespace QuaroRen
                 // 
                 // lblTotalBalance
                 // 
+                this.lblTotalBalance.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "tblCashHistory.transAmount")});
                 this.lblTotalBalance.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
                 this.lblTotalBalance.LocationFloat = new DevExpress.Utils.PointFloat(538.5417F, 4.249986F);
                 this.lblTotalBalance.Name = "lblTotalBalance";
@@ -567,7 +585,7 @@ namespace QuaroRen
             this.transactionsFooter,
             this.transactionsHeader});
                 this.transactionsReport.DataAdapter = this.tblCashHistoryTableAdapter1;
-                this.transactionsReport.DataMember = "AllTransactions";
+                this.transactionsReport.DataMember = "tblCashHistory";
                 this.transactionsReport.DataSource = this.dentisDataSet1;
                 this.transactionsReport.Level = 1;
                 this.transactionsReport.Name = "transactionsReport";
@@ -635,6 +653,8 @@ namespace QuaroRen
                 // 
                 // lblTransTotal
                 // 
+                this.lblTransTotal.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "tblCashHistory.transAmount")});
                 this.lblTransTotal.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold);
                 this.lblTransTotal.LocationFloat = new DevExpress.Utils.PointFloat(537.5F, 9.999974F);
                 this.lblTransTotal.Name = "lblTransTotal";

@@ -105,7 +105,7 @@ namespace QuaroRen
                     return;
                 }
                 // Title and type share one check and one message. Both must have a value.
-                if (MobStrTitleEdit.SelectedText == string.Empty || MobStrDoctorTypeEdit.SelectedText == string.Empty)
+                if (MobStrTitleEdit.Text == string.Empty || MobStrDoctorTypeEdit.Text == string.Empty)
                 {
                     MessageBox.Goster(
                         "Lütfen Unvan Alanını Doldurunuz.", "Kayıt Uyarı",
@@ -250,7 +250,7 @@ namespace QuaroRen
         {
             // An empty camera name setting blocks capture. Otherwise the current image is handed
             // to the capture call and replaced by its result.
-            if (SettingsSave.AyarGetir("CameraAdi") == "")
+            if (SettingsSave.AyarGetir("PhotoCamera") == "")
             {
                 MessageBox.Goster("Program Ayarlarını Yapınız.", "Kayıt Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -97,7 +97,7 @@ namespace QuaroRen
             btnClose.Appearance.Options.UseFont = true;
             btnClose.Appearance.Options.UseForeColor = true;
             btnClose.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            btnClose.ImageOptions.Image = Properties.Resources.barButtonItemClose_LargeGlyph;
+            btnClose.ImageOptions.Image = global::Properties.Resources.barButtonItemClose_LargeGlyph;
             btnClose.Location = new System.Drawing.Point(188, 394);
             btnClose.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             btnClose.Name = "btnClose";
@@ -115,7 +115,7 @@ namespace QuaroRen
             btnaccept.Appearance.Options.UseFont = true;
             btnaccept.Appearance.Options.UseForeColor = true;
             btnaccept.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            btnaccept.ImageOptions.Image = Properties.Resources.barButtonItemSave_LargeGlyph;
+            btnaccept.ImageOptions.Image = global::Properties.Resources.barButtonItemSave_LargeGlyph;
             btnaccept.Location = new System.Drawing.Point(335, 394);
             btnaccept.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             btnaccept.Name = "btnaccept";
@@ -130,7 +130,7 @@ namespace QuaroRen
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             BackgroundImageLayoutStore = System.Windows.Forms.ImageLayout.Stretch;
-            BackgroundImageStore = Properties.Resources.bg1;
+            BackgroundImageStore = global::Properties.Resources.bg1;
             ClientSize = new System.Drawing.Size(516, 501);
             Controls.Add(btnaccept);
             Controls.Add(btnClose);

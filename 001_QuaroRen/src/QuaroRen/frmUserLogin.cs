@@ -101,7 +101,7 @@ namespace QuaroRen
                 catch (Exception ex)
                 {
                     ex.ToString();
-                    MessageBox.Goster("Hata", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Goster(ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }

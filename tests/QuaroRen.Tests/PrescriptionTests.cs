@@ -1,0 +1,144 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace QuaroRen.Tests
+{
+    public class PrescriptionTests
+    {
+        /// <summary>
+        /// A database with three cards; the prescription form's picker lists those of type "KartTipAdi".
+        /// </summary>
+        static frmPrescription Open()
+        {
+            SqlServerStandIn.NewDatabase();
+            Genel.connection.Save("INSERT INTO tblCard (Firstname, Surname, CardType, identificationNumber) VALUES " +
+                "(N'Ayşe', N'Kaya', N'KartTipAdi', N'111'), (N'Can', N'Demir', N'KartTipAdi', N'222'), (N'Ece', N'Ak', N'1', N'333')", null);
+            Ui.Answer();
+            frmPrescription form = new frmPrescription();
+            form.Show();
+            return form;
+        }
+
+        static void Click(Form form, string item)
+        {
+            Ui.Get<BarButtonItem>(form, item).PerformClick();
+        }
+
+        static void PickCard(frmPrescription form, int row)
+        {
+            Ui.OnDialog(dialog =>
+            {
+                DataGridView cards = Ui.Get<DataGridView>(dialog, "gridCards");
+                Assert.Equal(2, cards.Rows.Count);
+                cards.CurrentCell = cards.Rows[row].Cells[0];
+                Ui.Get<SimpleButton>(dialog, "sbtnOk").PerformClick();
+            });
+            Ui.Call(form, "s1_ButtonClick", Ui.Get<TextEdit>(form, "kartID"), EventArgs.Empty);
+        }
+
+        static void Add(frmPrescription form, int card, string description, string lot, string amount)
+        {
+            Click(form, "barBtnNewRegistration");
+            PickCard(form, card);
+            Ui.Get<DateEdit>(form, "date").EditValue = new DateTime(2024, 5, 10 + card);
+            Ui.Get<TextEdit>(form, "description").Text = description;
+            Ui.Get<TextEdit>(form, "batch").Text = lot;
+            Ui.Get<TextEdit>(form, "supplyQuantity").Text = amount;
+            Click(form, "barSave");
+        }
+
+        static object Scalar(string sql)
+        {
+            return Genel.connection.TekWorth(sql);
+        }
+
+        [Fact]
+        public void PrescriptionsAreAddedEditedAndDeleted()
+        {
+            using (frmPrescription form = Open())
+            {
+                GridView grid = Ui.Get<GridView>(form, "gridView1");
+                Add(form, 0, "2", "LOT-A", "1 kutu");
+                Add(form, 1, "3", "LOT-B", "2 kutu");
+                Assert.Equal(2, grid.RowCount);
+                // Newest first: Can Demir's prescription, then Ayşe Kaya's.
+                Assert.Equal("Can Demir|222|sa", grid.GetRowCellValue(0, "KartAdi") + "|" + grid.GetRowCellValue(0, "KartKodu") + "|" + grid.GetRowCellValue(0, "KullaniciAdi"));
+                Assert.Equal("Ayşe Kaya", grid.GetRowCellValue(1, "KartAdi"));
+
+                // The edit button writes the edited fields of the chosen prescription.
+                grid.FocusedRowHandle = 0;
+                Ui.Get<TextEdit>(form, "supplyQuantity").Text = "5 kutu";
+                Ui.Get<TextEdit>(form, "batch").Text = "LOT-C";
+                form.ValidateChildren();
+                Click(form, "barDelete");
+                Assert.Equal("5 kutu|LOT-C", Scalar("SELECT Miktar + '|' + LotNumarasi FROM tblPrescription WHERE Aciklama = '3'"));
+                Assert.Equal(2, Scalar("SELECT COUNT(*) FROM tblPrescription"));
+
+                grid.FocusedRowHandle = 1;
+                Ui.Answer(DialogResult.Yes);
+                Click(form, "barSniadasDelete");
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal("LOT-C", Scalar("SELECT LotNumarasi FROM tblPrescription"));
+            }
+        }
+
+        [Fact]
+        public void SaveAsksForTheCardTheDescriptionAndTheLot()
+        {
+            using (frmPrescription form = Open())
+            {
+                Click(form, "barBtnNewRegistration");
+                int before = Ui.Messages.Count;
+                Click(form, "barSave");
+                Assert.Equal("Yardım: Lütfen Bir Kart Seçiniz.", Ui.NextMessage(before));
+                PickCard(form, 0);
+                Click(form, "barSave");
+                Assert.Equal("Yardım: Lütfen Açıklama Alanını Doldurunuz.", Ui.NextMessage(before + 1));
+                Ui.Get<TextEdit>(form, "description").Text = "1";
+                Click(form, "barSave");
+                Assert.Equal("Yardım: Lütfen Lot Numarasını Giriniz.", Ui.NextMessage(before + 2));
+                Assert.Equal(0, Scalar("SELECT COUNT(*) FROM tblPrescription"));
+            }
+        }
+
+        [Fact]
+        public void AChangeLoggedElsewhereReloadsTheOpenList()
+        {
+            using (frmPrescription form = Open())
+            {
+                GridView grid = Ui.Get<GridView>(form, "gridView1");
+                Assert.Equal(0, grid.RowCount);
+                // Another workstation adds a prescription.
+                object[] values = { 1, DateTime.Today, "4", "L9", "1" };
+                Genel.connection.TekWorth("spInsertPrescription", new[] { "@KartID", "@Tarih", "@Aciklama", "@LotNumarasi", "@Miktar" }
+                    .Select((name, i) => Genel.connection.SetParameter(name, i == 0 ? SqlDbType.Int : i == 1 ? SqlDbType.DateTime : SqlDbType.VarChar, values[i])).ToArray(), true);
+                Assert.Equal(0, grid.RowCount);
+                Ui.Call(form, "WaitCounter_Tick", null, EventArgs.Empty);
+                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(0, Scalar("SELECT COUNT(*) FROM tblLog"));
+            }
+        }
+
+        [Fact]
+        public void TheGridLayoutIsSavedOnCloseAndResetToDefault()
+        {
+            frmPrescription form = Open();
+            Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(form, "colKartKodu").Visible = false;
+            form.Close();
+            using (frmPrescription again = new frmPrescription())
+            {
+                again.Show();
+                DevExpress.XtraGrid.Columns.GridColumn column = Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(again, "colKartKodu");
+                Assert.False(column.Visible);
+                Click(again, "barReticeDefault");
+                Assert.True(column.Visible);
+            }
+        }
+    }
+}
