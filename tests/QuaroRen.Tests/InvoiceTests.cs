@@ -48,7 +48,7 @@ namespace QuaroRen.Tests
             Printed(invoice, "lblTotalBalance", total);
             Printed(invoice, "lblTransTotal", total);
             Printed(invoice, "lblNetBalance", total);
-            Printed(invoice, "lblDoctorDetails", "dr.kaya");
+            Assert.Equal("dr.kaya", Ui.Get<DentisDataSet>(invoice, "dentisDataSet1").tblUser.Rows.Cast<DataRow>().Single()[0]);
             Assert.Equal("Dolgu", Ui.Get<DentisDataSet>(invoice, "dentisDataSet1").tblHistory.Rows.Cast<DataRow>().Single()["ExplanationTitle"]);
 
             // An unknown cash prints no movements and zero totals.

@@ -21,6 +21,24 @@ namespace QuaroRen.Tests
                 FingerprintProvider.GetFingerprint(false, true, false, false, false, false));
         }
 
+        class SavedKey : LicenseContext
+        {
+            public string Key;
+
+            public override string GetSavedLicenseKey(Type type, System.Reflection.Assembly resourceAssembly)
+            {
+                return Key;
+            }
+        }
+
+        [Fact]
+        public void ASavedKeyThatIsNotSignedForThisMachineIsRefused()
+        {
+            AppLicenseProvider provider = new AppLicenseProvider();
+            foreach (string key in new[] { null, "not a key", Convert.ToBase64String(new byte[256]) })
+                Assert.Null(provider.GetLicense(new SavedKey { Key = key }, typeof(BackupOperations), null, true));
+        }
+
         [Fact]
         public void BackupDialogIsRefusedWithoutALicenceKey()
         {

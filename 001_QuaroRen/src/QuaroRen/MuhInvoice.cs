@@ -111,9 +111,6 @@ namespace QuaroRen
 			tblCashHistoryTableAdapter1.FillByCashID(dentisDataSet1.tblCashHistory, cashId);
 			tblHistoryTableAdapter1.FillByCashID(dentisDataSet1.tblHistory, cashId);
 			tblUserTableAdapter1.FillByCashID(dentisDataSet1.tblUser, cashId);
-			// The header names the user who recorded the cash; the clinic lines stay as designed.
-			if (dentisDataSet1.tblUser.Rows.Count > 0)
-				lblDoctorDetails.Text = dentisDataSet1.tblUser.Rows[0]["K_KULLANICI_ID"].ToString();
 		}
 
         /// <summary>
