@@ -22,6 +22,16 @@ namespace QuaroRen.Tests
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
             Assert.Equal("first", SettingsSave.AyarGetir("Integrated"));
+            // The machine-wide copy, for the service, gets the same values.
+            SettingsSave.WindowsService = true;
+            try
+            {
+                Assert.Equal("clinic", SettingsSave.AyarGetir("Username"));
+            }
+            finally
+            {
+                SettingsSave.WindowsService = false;
+            }
 
             using (DBCONNECT again = new DBCONNECT(true))
             {
