@@ -59,8 +59,8 @@ namespace QuaroRen.Tests
                     UseShellExecute = false,
                     RedirectStandardOutput = true
                 });
-                AppDomain.CurrentDomain.ProcessExit += delegate { server.Kill(); };
-                AppDomain.CurrentDomain.DomainUnload += delegate { server.Kill(); };
+                AppDomain.CurrentDomain.ProcessExit += delegate { Stop(); };
+                AppDomain.CurrentDomain.DomainUnload += delegate { Stop(); };
                 string line;
                 while ((line = server.StandardOutput.ReadLine()) != null && !line.StartsWith("listening"))
                 {
@@ -75,6 +75,15 @@ namespace QuaroRen.Tests
         }
 
         public static int Port { get; private set; }
+
+        static void Stop()
+        {
+            if (server.HasExited)
+                return;
+            server.Kill();
+            server.WaitForExit();
+            Directory.Delete(DataFolder, true);
+        }
 
         /// <summary>
         /// A new database made from script.sql, opened as the program's connection the way the start

@@ -59,6 +59,9 @@ namespace QuaroRen.Tests
         /// </summary>
         public static void PickFile(string path)
         {
+            // Mono's file dialog opens in the last folder used, or on the desktop when that folder
+            // is gone, and hangs on Open when the desktop folder does not exist.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             OnDialog(dialog =>
             {
                 All(dialog).OfType<ComboBox>().ElementAt(1).Text = path;
