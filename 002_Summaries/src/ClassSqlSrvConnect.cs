@@ -5,8 +5,8 @@ using System.Text.RegularExpressions;
 
 /// <summary>
 /// The connection every form uses. It opens on demand and stays open; the trailing bool of the
-/// helpers means "stored procedure", and the overloads without it take a command text with no
-/// spaces for a procedure name.
+/// helpers means "stored procedure", and a command text that is only a procedure name is called as
+/// one whatever the bool says (SQL Server runs such a text batch without the parameters).
 /// </summary>
 public class ClassSqlSrvConnect
 {
@@ -102,7 +102,7 @@ public class ClassSqlSrvConnect
     SqlCommand Command(SqlConnection on, string text, SqlParameter[] parameters, bool storedProcedure)
     {
         SqlCommand command = new SqlCommand(text, on);
-        command.CommandType = storedProcedure ? CommandType.StoredProcedure : CommandType.Text;
+        command.CommandType = storedProcedure || IsProcedureName(text) ? CommandType.StoredProcedure : CommandType.Text;
         if (parameters != null)
             command.Parameters.AddRange(parameters);
         return command;

@@ -332,9 +332,9 @@ sealed partial class Session : IDisposable
             Ddl(s, ctx);
         else if (t.All(x => x.IsName || x.IsSym(".")) && !TSql.IsStart(f))
         {
-            // A batch that is only a procedure name runs it; the request's parameters bind by name.
+            // A batch that is only a procedure name runs it with no parameters, as SQL Server does.
             i = 0;
-            ExecProc(TSql.Name(t, ref i), ctx.Vars.Select(kv => new Arg { Name = kv.Key, Value = kv.Value }).ToList(), ctx);
+            ExecProc(TSql.Name(t, ref i), new List<Arg>(), ctx);
         }
         else
             RunSql(t, 0, ctx);
@@ -544,7 +544,9 @@ sealed partial class Session : IDisposable
         {
             Par p = pars[j];
             Arg a = Find(args, p.Name, j);
-            object v = a != null ? a.Value : p.Default.Length > 0 ? Eval(TSql.Lex(p.Default), 0, TSql.Lex(p.Default).Count, ctx) : null;
+            if (a == null && p.Default.Length == 0)
+                throw new SqlError(201, 16, "Procedure or function '" + name + "' expects parameter '@" + p.Name + "', which was not supplied.");
+            object v = a != null ? a.Value : Eval(TSql.Lex(p.Default), 0, TSql.Lex(p.Default).Count, ctx);
             ctx.Vars[p.Name] = Coerce(v, p.Type);
             ctx.Types[p.Name] = p.Type;
         }
