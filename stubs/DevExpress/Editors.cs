@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -119,8 +120,22 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnEditValueChanged(EventArgs e) => EditValueChanged?.Invoke(this, e);
 
+        /// <summary>A numeric mask (MaskType Numeric, or a number format such as "n0") lets only a whole number through.</summary>
+        private bool MaskAllows(string text)
+        {
+            MaskProperties mask = Properties.Mask;
+            bool numeric = mask.MaskType == MaskType.Numeric || mask.MaskType == MaskType.None && Regex.IsMatch(mask.EditMask ?? "", "^[nNdD][0-9]*$");
+            return !numeric || Regex.IsMatch(text, "^-?[0-9]*$");
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
+            if (!settingValue && !MaskAllows(Text))
+            {
+                // Typed or set text the mask refuses: the editor keeps its value.
+                EditValue = editValue;
+                return;
+            }
             if (!settingValue)
             {
                 object value = ParseText(Text);
