@@ -104,7 +104,7 @@ namespace QuaroRen
 
         private void InitializeComponent()
         {
-            grdUsers = new DataGridView { Location = new Point(12, 12), Size = new Size(460, 200), ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+            grdUsers = new DataGridView { Location = new Point(12, 12), Size = new Size(460, 200), ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             txtUser = new TextBox { Location = new Point(140, 225), Size = new Size(200, 20) };
             txtPassword = new TextBox { Location = new Point(140, 252), Size = new Size(200, 20), UseSystemPasswordChar = true };
             chkActive = new CheckBox { Location = new Point(140, 279), AutoSize = true, Text = "Aktif" };
