@@ -65,17 +65,17 @@ namespace QuaroRen.Tests
         {
             SqlServerStandIn.NewDatabase();
             Run("INSERT INTO tblDoctor (STR_DoctorName, LOG_DoctorIsActive) VALUES (N'Ayşe', 1), (N'Eski', 0), (N'Can', 1)");
-            Run("INSERT INTO tblCard (Firstname, Surname, Doctor) VALUES (N'Elif', N'Şahin', 1)");
+            Run("INSERT INTO tblCard (Firstname, Surname, Doctor) VALUES (N'Elif', N'Şahin', 3)");
             Ui.OnDialog(f =>
             {
                 DataGridView grid = Ui.Get<DataGridView>(f, "grdDoctors");
                 Assert.Equal(new[] { "Ayşe", "Can" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["STR_DoctorName"].Value));
-                Assert.Equal(0, grid.CurrentRow.Index);
-                grid.CurrentCell = grid.Rows[1].Cells["STR_DoctorName"];
+                Assert.Equal(1, grid.CurrentRow.Index);
+                grid.CurrentCell = grid.Rows[0].Cells["STR_DoctorName"];
                 Click(f, "btnSelect");
             });
             Assert.Equal(DialogResult.OK, new frmDoctorSec(1).ShowDialog());
-            Assert.Equal(3, Scalar("SELECT Doctor FROM tblCard WHERE ID = 1"));
+            Assert.Equal(1, Scalar("SELECT Doctor FROM tblCard WHERE ID = 1"));
         }
 
         [Fact]
