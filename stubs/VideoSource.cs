@@ -1,6 +1,7 @@
 // Stand-in for the capture device library (namespace VideoSource) the webcam dialog Kamera uses.
 // A CaptureDevice yields frames made on the spot, five a second: a picture with the device's name
-// and a frame counter drawn on it. Only the members Kamera calls.
+// and a frame counter drawn on it. Only the members Kamera calls, and the list of devices the camera
+// settings dialog offers.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,6 +17,14 @@ namespace VideoSource
         void Start();
 
         void Stop();
+    }
+
+    /// <summary>
+    /// The capture devices of this machine, by the names CaptureDevice.VideoSource takes.
+    /// </summary>
+    public static class CaptureDevices
+    {
+        public static string[] Names { get; } = { "USB Camera", "Intraoral Camera", "RVG Sensor", "Panoramic X-Ray" };
     }
 
     public class CaptureDevice : IVideoSource
