@@ -9,6 +9,8 @@ using DevExpress.XtraScheduler.UI;
 using DevExpress.XtraTab;
 using System.Windows.Forms;
 
+namespace QuaroRen
+{
 public partial class frmAnaMenu : DevExpress.XtraBars.Ribbon.RibbonForm
 {
     /// <summary>
@@ -609,4 +611,5 @@ public partial class frmAnaMenu : DevExpress.XtraBars.Ribbon.RibbonForm
     /// the code that reads it runs.
     /// </summary>
     public bool isTrial;
+}
 }

@@ -60,4 +60,12 @@ public static class Fonksiyonlar
             }
         }
     }
+
+    /// <summary>
+    /// The value, or the fallback where the database gave none (DBNull or null).
+    /// </summary>
+    public static object DBValue(object value, object fallback)
+    {
+        return value == null || value == DBNull.Value ? fallback : value;
+    }
 }

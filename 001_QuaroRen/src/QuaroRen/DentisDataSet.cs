@@ -16,6 +16,17 @@ namespace QuaroRen
         private tblCashHistoryDataTable tabletblCashHistory;
         private tblHistoryDataTable tabletblHistory;
         private tblUserDataTable tabletblUser;
+        private tblSchedulerDataTable tabletblScheduler;
+        private tblCardAramaDataTable tabletblCardArama;
+        private tblAnamnesisDataTable tabletblAnamnesis;
+        private tblAnamnesisUsedMedicineDataTable tabletblAnamnesisUsedMedicine;
+        private tblAbamnezAllergyDataTable tabletblAbamnezAllergy;
+        private tblAnamnesisDigerDataTable tabletblAnamnesisDiger;
+        private tblContactDataTable tabletblContact;
+        private tblAppointmentDataTable tabletblAppointment;
+        private tblTreatmentDataTable tabletblTreatment;
+        private tblProfessionDataTable tabletblProfession;
+        private tblFixedDataTable tabletblFixed;
 
         public DentisDataSet()
         {
@@ -27,6 +38,17 @@ namespace QuaroRen
             Tables.Add(tabletblCashHistory = new tblCashHistoryDataTable());
             Tables.Add(tabletblHistory = new tblHistoryDataTable());
             Tables.Add(tabletblUser = new tblUserDataTable());
+            Tables.Add(tabletblScheduler = new tblSchedulerDataTable());
+            Tables.Add(tabletblCardArama = new tblCardAramaDataTable());
+            Tables.Add(tabletblAnamnesis = new tblAnamnesisDataTable());
+            Tables.Add(tabletblAnamnesisUsedMedicine = new tblAnamnesisUsedMedicineDataTable());
+            Tables.Add(tabletblAbamnezAllergy = new tblAbamnezAllergyDataTable());
+            Tables.Add(tabletblAnamnesisDiger = new tblAnamnesisDigerDataTable());
+            Tables.Add(tabletblContact = new tblContactDataTable());
+            Tables.Add(tabletblAppointment = new tblAppointmentDataTable());
+            Tables.Add(tabletblTreatment = new tblTreatmentDataTable());
+            Tables.Add(tabletblProfession = new tblProfessionDataTable());
+            Tables.Add(tabletblFixed = new tblFixedDataTable());
         }
 
         public tblCardDataTable tblCard
@@ -62,6 +84,61 @@ namespace QuaroRen
         public tblUserDataTable tblUser
         {
             get { return tabletblUser; }
+        }
+
+        public tblSchedulerDataTable tblScheduler
+        {
+            get { return tabletblScheduler; }
+        }
+
+        public tblCardAramaDataTable tblCardArama
+        {
+            get { return tabletblCardArama; }
+        }
+
+        public tblAnamnesisDataTable tblAnamnesis
+        {
+            get { return tabletblAnamnesis; }
+        }
+
+        public tblAnamnesisUsedMedicineDataTable tblAnamnesisUsedMedicine
+        {
+            get { return tabletblAnamnesisUsedMedicine; }
+        }
+
+        public tblAbamnezAllergyDataTable tblAbamnezAllergy
+        {
+            get { return tabletblAbamnezAllergy; }
+        }
+
+        public tblAnamnesisDigerDataTable tblAnamnesisDiger
+        {
+            get { return tabletblAnamnesisDiger; }
+        }
+
+        public tblContactDataTable tblContact
+        {
+            get { return tabletblContact; }
+        }
+
+        public tblAppointmentDataTable tblAppointment
+        {
+            get { return tabletblAppointment; }
+        }
+
+        public tblTreatmentDataTable tblTreatment
+        {
+            get { return tabletblTreatment; }
+        }
+
+        public tblProfessionDataTable tblProfession
+        {
+            get { return tabletblProfession; }
+        }
+
+        public tblFixedDataTable tblFixed
+        {
+            get { return tabletblFixed; }
         }
 
         /// <summary>
@@ -295,6 +372,9 @@ namespace QuaroRen
                 AddColumn(this, "transAmount", typeof(decimal));
                 AddColumn(this, "description", typeof(string));
                 AddColumn(this, "datetime", typeof(DateTime));
+                AddColumn(this, "CashID", typeof(int));
+                AddColumn(this, "HistoryID", typeof(int));
+                AddColumn(this, "userName", typeof(string));
             }
 
             protected override DataTable CreateInstance()
@@ -304,7 +384,8 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// Treatment entries (tblHistory) with the employee who entered them.
+        /// Treatment entries (tblHistory) with the employee who entered them, their fee and, for a treatment
+        /// recorded on the dental chart, the card, tooth and surface.
         /// </summary>
         public partial class tblHistoryDataTable : DataTable
         {
@@ -315,6 +396,16 @@ namespace QuaroRen
                 AddColumn(this, "insertTime", typeof(DateTime));
                 AddColumn(this, "employeeID", typeof(string));
                 AddColumn(this, "ExplanationTitle", typeof(string));
+                AddColumn(this, "fixedType", typeof(string));
+                AddColumn(this, "fixedID", typeof(long));
+                AddColumn(this, "Worth", typeof(string));
+                AddColumn(this, "ProcessType", typeof(string));
+                AddColumn(this, "CommonFee", typeof(decimal));
+                AddColumn(this, "Explanation", typeof(string));
+                AddColumn(this, "CardID", typeof(int));
+                AddColumn(this, "ToothNumber", typeof(int));
+                AddColumn(this, "ToothSurface", typeof(int));
+                AddColumn(this, "Doctor", typeof(string));
             }
 
             protected override DataTable CreateInstance()
@@ -337,6 +428,245 @@ namespace QuaroRen
             protected override DataTable CreateInstance()
             {
                 return new tblUserDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Calendar entries the scheduler shows (tblScheduler).
+        /// </summary>
+        public partial class tblSchedulerDataTable : DataTable
+        {
+            public tblSchedulerDataTable()
+            {
+                TableName = "tblScheduler";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "Subject", typeof(string));
+                AddColumn(this, "Description", typeof(string));
+                AddColumn(this, "Location", typeof(string));
+                AddColumn(this, "StartDate", typeof(DateTime));
+                AddColumn(this, "EndDate", typeof(DateTime));
+                AddColumn(this, "AllDay", typeof(bool));
+                AddColumn(this, "Label", typeof(int));
+                AddColumn(this, "Status", typeof(int));
+                AddColumn(this, "ResourceID", typeof(int));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblSchedulerDataTable();
+            }
+        }
+
+        /// <summary>
+        /// The patient-search list: the cards with their name and numbers.
+        /// </summary>
+        public partial class tblCardAramaDataTable : DataTable
+        {
+            public tblCardAramaDataTable()
+            {
+                TableName = "tblCardArama";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "Firstname", typeof(string));
+                AddColumn(this, "Surname", typeof(string));
+                AddColumn(this, "CardType", typeof(string));
+                AddColumn(this, "identificationNumber", typeof(string));
+                AddColumn(this, "BirthDate", typeof(DateTime));
+                AddColumn(this, "firstVisitDate", typeof(DateTime));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblCardAramaDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Anamnesis questions and answers of a patient.
+        /// </summary>
+        public partial class tblAnamnesisDataTable : DataTable
+        {
+            public tblAnamnesisDataTable()
+            {
+                TableName = "tblAnamnesis";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "CardID", typeof(int));
+                AddColumn(this, "RecordDate", typeof(DateTime));
+                AddColumn(this, "Question", typeof(string));
+                AddColumn(this, "Answer", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblAnamnesisDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Medicines a patient uses.
+        /// </summary>
+        public partial class tblAnamnesisUsedMedicineDataTable : DataTable
+        {
+            public tblAnamnesisUsedMedicineDataTable()
+            {
+                TableName = "tblAnamnesisUsedMedicine";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "CardID", typeof(int));
+                AddColumn(this, "RecordDate", typeof(DateTime));
+                AddColumn(this, "Medicine", typeof(string));
+                AddColumn(this, "Dose", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblAnamnesisUsedMedicineDataTable();
+            }
+        }
+
+        /// <summary>
+        /// A patient's allergies.
+        /// </summary>
+        public partial class tblAbamnezAllergyDataTable : DataTable
+        {
+            public tblAbamnezAllergyDataTable()
+            {
+                TableName = "tblAbamnezAllergy";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "CardID", typeof(int));
+                AddColumn(this, "RecordDate", typeof(DateTime));
+                AddColumn(this, "Allergy", typeof(string));
+                AddColumn(this, "Reaction", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblAbamnezAllergyDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Other anamnesis notes of a patient.
+        /// </summary>
+        public partial class tblAnamnesisDigerDataTable : DataTable
+        {
+            public tblAnamnesisDigerDataTable()
+            {
+                TableName = "tblAnamnesisDiger";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "CardID", typeof(int));
+                AddColumn(this, "RecordDate", typeof(DateTime));
+                AddColumn(this, "Description", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblAnamnesisDigerDataTable();
+            }
+        }
+
+        /// <summary>
+        /// A card's contacts (CustomerID is the card).
+        /// </summary>
+        public partial class tblContactDataTable : DataTable
+        {
+            public tblContactDataTable()
+            {
+                TableName = "tblContact";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "CustomerID", typeof(int));
+                AddColumn(this, "ContactName", typeof(string));
+                AddColumn(this, "Phone", typeof(string));
+                AddColumn(this, "Mobile", typeof(string));
+                AddColumn(this, "Email", typeof(string));
+                AddColumn(this, "Address", typeof(string));
+                AddColumn(this, "City", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblContactDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Appointments with the patient's name; SIRA is the booking's order number, Doctor the doctor's id.
+        /// </summary>
+        public partial class tblAppointmentDataTable : DataTable
+        {
+            public tblAppointmentDataTable()
+            {
+                TableName = "tblAppointment";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "SIRA", typeof(int));
+                AddColumn(this, "HastaId", typeof(int));
+                AddColumn(this, "Doctor", typeof(int));
+                AddColumn(this, "Tarih", typeof(DateTime));
+                AddColumn(this, "Saat", typeof(string));
+                AddColumn(this, "Notlar", typeof(string));
+                AddColumn(this, "KayitId", typeof(int));
+                AddColumn(this, "debit", typeof(decimal));
+                AddColumn(this, "PatientName", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblAppointmentDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Treatment definitions with their fee (tblTreatmentFee).
+        /// </summary>
+        public partial class tblTreatmentDataTable : DataTable
+        {
+            public tblTreatmentDataTable()
+            {
+                TableName = "tblTreatment";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "Location", typeof(string));
+                AddColumn(this, "Fee", typeof(decimal));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblTreatmentDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Professions.
+        /// </summary>
+        public partial class tblProfessionDataTable : DataTable
+        {
+            public tblProfessionDataTable()
+            {
+                TableName = "tblProfession";
+                AddColumn(this, "ID", typeof(int), true);
+                AddColumn(this, "Profession", typeof(string));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblProfessionDataTable();
+            }
+        }
+
+        /// <summary>
+        /// Fixed values (tblFixed).
+        /// </summary>
+        public partial class tblFixedDataTable : DataTable
+        {
+            public tblFixedDataTable()
+            {
+                TableName = "tblFixed";
+                AddColumn(this, "cls_ID", typeof(int), true);
+                AddColumn(this, "cls_category", typeof(string));
+                AddColumn(this, "fix_name", typeof(string));
+                AddColumn(this, "langres", typeof(int));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new tblFixedDataTable();
             }
         }
     }

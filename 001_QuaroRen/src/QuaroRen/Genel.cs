@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace QuaroRen
 {
@@ -11,6 +12,49 @@ namespace QuaroRen
         /// </summary>
         public static DateTime LoginDateTime = DateTime.Now;
         public static ClassSqlSrvConnect connection;
+        /// <summary>
+        /// The logged-in employee (the login's user code), written with the treatment entries they edit.
+        /// </summary>
+        public static string employeeIdno
+        {
+            get { return UserCode; }
+        }
+
+        /// <summary>
+        /// Grid layouts are kept in the registry under lm + SettingsSave.ProgramAdi + one of these
+        /// names: the layout the designer gave (Default) and the user's own.
+        /// </summary>
+        public static string lm = @"Software\DCMS\";
+        public static string gridPacientDefaultLayout = @"\Layouts\PacientDefault";
+        public static string gridRcpListDefaultLayout = @"\Layouts\RcpListDefault";
+        public static string gridStockListDefaultLayout = @"\Layouts\StockListDefault";
+        public static string gridInvoiceListDefaultLayout = @"\Layouts\InvoiceListDefault";
+        public static string gridPacientLayout = @"\Layouts\Pacient";
+        public static string gridStockListLayout = @"\Layouts\StockList";
+        public static string gridRcpListLayout = @"\Layouts\RcpList";
+        public static string gridInvoiceListLayout = @"\Layouts\InvoiceList";
+
+        /// <summary>
+        /// The SQL the main window runs by name (the tables are in script.sql).
+        /// </summary>
+        public static readonly Dictionary<string, string> queries = new Dictionary<string, string>
+        {
+            { "SelectTermsKindOfTermConvert", "SELECT Id, Term, Color FROM tblTerms ORDER BY Id" },
+            { "SelectTreatments", "SELECT Location, Fee FROM tblTreatmentFee ORDER BY Location" },
+            { "SelectLocations", "SELECT Location FROM tblDentalLocation ORDER BY Location" },
+            { "InsertNewTreatmentNew", "INSERT INTO tblHistory (CardID, ToothNumber, ToothSurface, AppointmentId, insertTime, Doctor, CommonFee, ExplanationTitle) " +
+                "VALUES (@id, @ToothNumber, @ToothSurface, @AppointmentId, @TdateTime, @Doctor, @debit, @Treatment); SELECT CAST(SCOPE_IDENTITY() AS int)" },
+            { "SelectTreatmentbyId", "SELECT ToothNumber FROM tblHistory WHERE HistoryID = @Id" },
+            { "CountPatients", "SELECT ID FROM tblCard" },
+        };
+
+        /// <summary>
+        /// Program options by name (Settings names them); "1" is on.
+        /// </summary>
+        public static readonly Dictionary<string, string> settings = new Dictionary<string, string>
+        {
+            { nameof(Settings.AskAnanmnezFromPastAppoinment), "1" },
+        };
 
         /// <summary>
         /// These stay null until SettingssiOku runs; its keys must match those in SettingssWrite.

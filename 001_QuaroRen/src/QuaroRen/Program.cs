@@ -2,14 +2,14 @@ using System.ComponentModel;
 
 namespace QuaroRen
 {
-    [LicenseProvider(typeof(t25UlTt5BykeyJbRNv.aTxx343ESmcWm9ecBH))]
+    [LicenseProvider(typeof(Licensing.AppLicenseProvider))]
     internal static class Program
     {
         /// <summary>
         /// The static constructor validates the licence before Main runs. LicenseManager.Validate
         /// throws a LicenseException when validation fails, so startup stops there.
         /// </summary>
-        static Program() { LicenseManager.Validate(typeof(yTlLcfZGfE6v0r7k3o.R6ZqYsI9kTOBP0w64Z)); }
+        static Program() { LicenseManager.Validate(typeof(Program)); }
         [System.STAThread()]
         private static void Main()
         {
@@ -19,7 +19,7 @@ namespace QuaroRen
             {
                 System.Windows.Forms.Application.EnableVisualStyles();
                 System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
-                LicenseManager.Validate(typeof(yTlLcfZGfE6v0r7k3o.R6ZqYsI9kTOBP0w64Z));
+                LicenseManager.Validate(typeof(Program));
 
                 bool trialTalepBasariliMi = true;
 

@@ -13,13 +13,13 @@ namespace QuaroRen {
             // and fNuller is not called.
             if (xtrTabControl_Main.SelectedTabPage != xpgCustomerTreeResults) {
                 if (xtrTabControl_Main.SelectedTabPage == xpgCustomerTreeResults) {
-                    rbnPgGrpStart.SelectedPage = rbnPgManageSideEffects;
+                    ribbonControl.SelectedPage = rbnPgManageSideEffects;
                 }
                 else if (xtrTabControl_Main.SelectedTabPage == xpgDashboard) {
-                    rbnPgGrpStart.SelectedPage = rbnPgMainDashboard;
+                    ribbonControl.SelectedPage = rbnPgMainDashboard;
                 }
                 else if (xtrTabControl_Main.SelectedTabPage == xtrPgTeam) {
-                    rbnPgGrpStart.SelectedPage = rpgOpenTreat;
+                    ribbonControl.SelectedPage = rpgOpenTreat;
                 }
                 else {
                     // The add buttons are enabled only while the doctor grid has at least one row,
@@ -33,7 +33,7 @@ namespace QuaroRen {
                         bar_btnAddContractor.Enabled = true;
                     }
 
-                    rbnPgGrpStart.SelectedPage = rbnPgDetailOperations;
+                    ribbonControl.SelectedPage = rbnPgDetailOperations;
                 }
 
                 // Runs after every page change that passes the check above.
@@ -61,7 +61,7 @@ namespace QuaroRen {
                 // An empty contact list gets one new row, so the details page always has a contact
                 // row to edit.
                 if (grdVwContactList.RowCount == 0) {
-                    BSContactList.AddNew();
+                    tblContactBindingSource.AddNew();
                 }
             }
         }
@@ -87,9 +87,9 @@ namespace QuaroRen {
         private void gridView_CostList_RowClick(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e) {
             // Pending tblCard changes are written on a row click only when a current customer row
             // exists. Errors are swallowed.
-            if (BSCustomerList.Count > 0 && BSCustomerList.CurrencyManager.Current != null) {
+            if (tblCardBindingSource.Count > 0 && tblCardBindingSource.CurrencyManager.Current != null) {
                 try {
-                    adp_tblCustomer.Update(dst_Query.tblCard);
+                    TableAdapterManagerCard.Update(dentisDataSet.tblCard);
                 }
                 catch (Exception ex) {
                     ex.ToString();
@@ -102,9 +102,9 @@ namespace QuaroRen {
                 // With an empty list or no current row, Save does nothing and shows no message.
                 // The checks below run in order and stop at the first empty field with its own
                 // message.
-                if (BSCustomerList.Count > 0 && BSCustomerList.CurrencyManager.Current != null) {
-                    if (txtEdit_FirstName.Text != string.Empty) {
-                        if (txtEdit_LastName.Text != string.Empty) {
+                if (tblCardBindingSource.Count > 0 && tblCardBindingSource.CurrencyManager.Current != null) {
+                    if (firstNameEdit.Text != string.Empty) {
+                        if (lastNameEdit.Text != string.Empty) {
                             // The doctor text must be non-empty and must not contain "none".
                             // Contains is case-sensitive, so "None" passes.
                             if (gridlookUp_Doctor.Text != string.Empty && !gridlookUp_Doctor.Text.Contains("none")) {
@@ -114,14 +114,14 @@ namespace QuaroRen {
                                         // EndEdit pushes pending field edits of the bound row into
                                         // the table before the adapter writes. Otherwise the last
                                         // typed value would not be stored.
-                                        BSCustomerList.EndEdit();
-                                        adp_tblCustomer.Update(dst_Query.tblCard);
+                                        tblCardBindingSource.EndEdit();
+                                        TableAdapterManagerCard.Update(dentisDataSet.tblCard);
 
                                         // The ID is read from the current row only after the
                                         // tblCard update has run. A DBNull ID turns into an empty
                                         // string, which Convert.ToInt32 rejects, so control jumps
                                         // to the catch and the remaining steps are skipped.
-                                        DataRowView curRow = (DataRowView)BSCustomerList.CurrencyManager.Current;
+                                        DataRowView curRow = (DataRowView)tblCardBindingSource.CurrencyManager.Current;
                                         currentCustNo = Convert.ToInt32(curRow["ID"].ToString());
                                         // A contact row whose CustomerID is negative gets this
                                         // patient's ID before the contact adapter writes it. This
@@ -130,8 +130,8 @@ namespace QuaroRen {
                                             grdVwContactList.SetFocusedRowCellValue("CustomerID", currentCustNo);
                                         }
 
-                                        BSContactList.EndEdit();
-                                        adp_tblContact.Update(dst_Query.tblContact);
+                                        tblContactBindingSource.EndEdit();
+                                        TableAdapterManagerContact.Update(dentisDataSet.tblContact);
 
                                         // AdSoyad is first name, a space, then last name. For
                                         // example, "Ayşe" and "Kaya" give "Ayşe Kaya". It is
@@ -318,11 +318,11 @@ namespace QuaroRen {
 
                     // Refilling after the dialog makes doctors added there visible to the bound
                     // lookup.
-                    xTblDoctorTableAdapter.Fill(dst_Query.tblDoctor);
+                    TableAdapterManagerDoctor.Fill(dentisDataSet.tblDoctor);
 
                     // If the refilled doctor source still has no position, the method stops,
                     // because a new record needs a doctor.
-                    if (DoctorSelectDlgEXP.CurrencyManager.Position == -1) {
+                    if (tblDoctorBindingSource.CurrencyManager.Position == -1) {
                         return;
                     }
                 }
@@ -331,9 +331,9 @@ namespace QuaroRen {
                 bar_btn_ClearForm_ItemClick(null, null);
                 xtrTabControl_Operation.SelectedTabPage = xtrPgPreview;
                 m_NewRecord = true;
-                BSCustomerList.AddNew();
+                tblCardBindingSource.AddNew();
                 // Save is enabled only when AddNew actually produced a new, unsaved row.
-                if (((DataRowView)BSCustomerList.Current).IsNew) {
+                if (((DataRowView)tblCardBindingSource.Current).IsNew) {
                     bar_btn_Save.Enabled = true;
                 }
                 bar_btn_AddCustomer.Caption = "Yeni Kaydet";
@@ -344,7 +344,7 @@ namespace QuaroRen {
                 // new patient.
                 grdVwContactList.DeleteSelectedRows();
 
-                BSContactList.AddNew();
+                tblContactBindingSource.AddNew();
 
                 //Bar button denetimleri devre dışı bırakma
                 bar_btn_AddCustomer.Enabled = false;

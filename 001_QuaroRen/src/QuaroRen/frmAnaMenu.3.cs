@@ -28,9 +28,9 @@ namespace QuaroRen
     {
         private void TakePatientPhoto(object sender, EventArgs e)
         {
-            if (NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(88) && this.Ey52PEx7b3.Count > 0 && this.Ey52PEx7b3.CurrencyManager.Current != null)
+            if (NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(88) && this.tblCardBindingSource.Count > 0 && this.tblCardBindingSource.CurrencyManager.Current != null)
             {
-                System.Data.DataRowView dataRowView = (System.Data.DataRowView)this.Ey52PEx7b3.CurrencyManager.Current;
+                System.Data.DataRowView dataRowView = (System.Data.DataRowView)this.tblCardBindingSource.CurrencyManager.Current;
                 Kamera kamera = new Kamera();
                 if (kamera.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -40,7 +40,7 @@ namespace QuaroRen
                         Genel.connection.SetParameter(NhockbkK5ZHFtf2aKc.HKJaU1J9fE(11342), System.Data.SqlDbType.VarChar, (object)text, 0),
                         Genel.connection.SetParameter(NhockbkK5ZHFtf2aKc.HKJaU1J9fE(6206), System.Data.SqlDbType.Int, dataRowView[NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)], 0)
                     }, false);
-                    this.iBdQr0pcFr.Image = new Bitmap(text);
+                    this.kartImg.Image = new Bitmap(text);
                 }
             }
         }
@@ -91,7 +91,7 @@ namespace QuaroRen
             {
                 try
                 {
-                    this.EL0uq5nbMJ.Update(this.wYp2gE3gjv.tblAnamnesisUsedMedicine);
+                    this.TableAdapterManagerUsedMedicine.Update(this.dentisDataSet.tblAnamnesisUsedMedicine);
                 }
                 catch (System.Exception ex)
                 {
@@ -106,7 +106,7 @@ namespace QuaroRen
             {
                 try
                 {
-                    this.X0HuKkkTLd.Update(this.wYp2gE3gjv.tblAbamnezAllergy);
+                    this.TableAdapterManagerAnamnesisAllergi.Update(this.dentisDataSet.tblAbamnezAllergy);
                 }
                 catch (System.Exception ex)
                 {
@@ -121,7 +121,7 @@ namespace QuaroRen
             {
                 try
                 {
-                    this.NsFuwvu0rc.Update(this.wYp2gE3gjv.tblAnamnesisDiger);
+                    this.TableAdapterManagerDiger.Update(this.dentisDataSet.tblAnamnesisDiger);
                 }
                 catch (System.Exception ex)
                 {
@@ -148,7 +148,7 @@ namespace QuaroRen
 
         private void PopulGetTreatment(object sender, EventArgs e)
         {
-            this.hhJyRI4QyP.Fill(this.wYp2gE3gjv.tblTreatment, this.LO0Re4vqXx.SelectedItem.ToString());
+            this.TableAdapterManagerTreatment.Fill(this.dentisDataSet.tblTreatment, this.LO0Re4vqXx.SelectedItem.ToString());
         }
 
         private void EditToggle_ItemClick(object sender, ItemClickEventArgs e)
@@ -207,9 +207,9 @@ namespace QuaroRen
 
         private void SchedulerObjectsChanged(object sender, PersistentObjectsEventArgs e)
         {
-            this.WvCyMg8eOS.Update(this.wYp2gE3gjv.tblScheduler);
-            this.WvCyMg8eOS.Fill(this.wYp2gE3gjv.tblScheduler);
-            this.wYp2gE3gjv.tblScheduler.AcceptChanges();
+            this.TableAdapterManagerScheduler.Update(this.dentisDataSet.tblScheduler);
+            this.TableAdapterManagerScheduler.Fill(this.dentisDataSet.tblScheduler);
+            this.dentisDataSet.tblScheduler.AcceptChanges();
         }
 
         private void DoctorsItemClick(object sender, ItemClickEventArgs e)
@@ -227,7 +227,7 @@ namespace QuaroRen
             {
                 frmDoctor frmDoctor = new frmDoctor();
                 frmDoctor.ShowDialog();
-                this.x70yDLoRfO.Fill(this.wYp2gE3gjv.tblDoctor);
+                this.TableAdapterManagerDoctor.Fill(this.dentisDataSet.tblDoctor);
             }
         }
 
@@ -254,9 +254,9 @@ namespace QuaroRen
 
         private void CapturePatientImage(string device)
         {
-            if (NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(96) && this.Ey52PEx7b3.Count > 0 && this.Ey52PEx7b3.CurrencyManager.Current != null)
+            if (NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(96) && this.tblCardBindingSource.Count > 0 && this.tblCardBindingSource.CurrencyManager.Current != null)
             {
-                int currentPatientIdByRecord = Convert.ToInt32(((DataRowView)this.Ey52PEx7b3.CurrencyManager.Current)[NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]);
+                int currentPatientIdByRecord = Convert.ToInt32(((DataRowView)this.tblCardBindingSource.CurrencyManager.Current)[NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]);
                 Kamera kamera = new Kamera();
                 kamera._kamera = device;
                 if (kamera.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -273,12 +273,12 @@ namespace QuaroRen
 
         private void LoadPatientPictures()
         {
-            if (!NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(100) && this.Ey52PEx7b3.Count > 0 && this.Ey52PEx7b3.CurrencyManager.Current != null)
+            if (!NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(100) && this.tblCardBindingSource.Count > 0 && this.tblCardBindingSource.CurrencyManager.Current != null)
             {
-                int currentPatientIdByRecord = System.Convert.ToInt32(((System.Data.DataRowView)this.Ey52PEx7b3.CurrencyManager.Current)[NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]);
-                for (int i = 0; i < this.QeDyI2Ys02.Gallery.Groups.Count; i++)
+                int currentPatientIdByRecord = System.Convert.ToInt32(((System.Data.DataRowView)this.tblCardBindingSource.CurrencyManager.Current)[NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]);
+                for (int i = 0; i < this.istasyonCtl.Gallery.Groups.Count; i++)
                 {
-                    this.QeDyI2Ys02.Gallery.Groups[i].Items.Clear();
+                    this.istasyonCtl.Gallery.Groups[i].Items.Clear();
                 }
                 DataTable dataTable = new DataTable();
                 Genel.connection.dtVeriDoldur(dataTable, NhockbkK5ZHFtf2aKc.HKJaU1J9fE(11850) + currentPatientIdByRecord.ToString(), null, false);
@@ -327,7 +327,7 @@ namespace QuaroRen
                         galleryItem.Tag = dataTable.Rows[k][NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)].ToString() + NhockbkK5ZHFtf2aKc.HKJaU1J9fE(5936) + dataTable.Rows[k][NhockbkK5ZHFtf2aKc.HKJaU1J9fE(11996)].ToString();
                         galleryItem.Caption = dataTable.Rows[k][NhockbkK5ZHFtf2aKc.HKJaU1J9fE(12024)].ToString();
                         galleryItem.Description = dataTable.Rows[k][NhockbkK5ZHFtf2aKc.HKJaU1J9fE(11996)].ToString();
-                        this.QeDyI2Ys02.Gallery.Groups[0].Items.Add(galleryItem);
+                        this.istasyonCtl.Gallery.Groups[0].Items.Add(galleryItem);
                     }
                 }
             }
@@ -335,9 +335,9 @@ namespace QuaroRen
 
         private void DeletePicturesClick(object sender, System.EventArgs e)
         {
-            if (!NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(104) && this.QeDyI2Ys02.Gallery.GetCheckedItems().Count != 0 && MessageBox.Goster(NhockbkK5ZHFtf2aKc.HKJaU1J9fE(12042), NhockbkK5ZHFtf2aKc.HKJaU1J9fE(1406), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (!NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(104) && this.istasyonCtl.Gallery.GetCheckedItems().Count != 0 && MessageBox.Goster(NhockbkK5ZHFtf2aKc.HKJaU1J9fE(12042), NhockbkK5ZHFtf2aKc.HKJaU1J9fE(1406), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
-                using (List<DevExpress.XtraBars.Ribbon.GalleryItem>.Enumerator enumerator = this.QeDyI2Ys02.Gallery.GetCheckedItems().GetEnumerator())
+                using (List<DevExpress.XtraBars.Ribbon.GalleryItem>.Enumerator enumerator = this.istasyonCtl.Gallery.GetCheckedItems().GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -355,11 +355,11 @@ namespace QuaroRen
 
         private void SelectAllPicturesClick(object sender, System.EventArgs e)
         {
-            for (int i = 0; i < this.QeDyI2Ys02.Gallery.Groups.Count; i++)
+            for (int i = 0; i < this.istasyonCtl.Gallery.Groups.Count; i++)
             {
-                for (int j = 0; j < this.QeDyI2Ys02.Gallery.Groups[i].Items.Count; j++)
+                for (int j = 0; j < this.istasyonCtl.Gallery.Groups[i].Items.Count; j++)
                 {
-                    this.QeDyI2Ys02.Gallery.SetItemCheck(this.QeDyI2Ys02.Gallery.Groups[i].Items[j], true, false);
+                    this.istasyonCtl.Gallery.SetItemCheck(this.istasyonCtl.Gallery.Groups[i].Items[j], true, false);
                 }
             }
         }

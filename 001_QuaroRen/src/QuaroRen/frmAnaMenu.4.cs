@@ -122,12 +122,12 @@ namespace QuaroRen
         private void _GridView2_InitNewRow(object sender, InitNewRowEventArgs e)
         {
             // A new cash-history row must belong to the firm at the current position of
-            // Ey52PEx7b3. The guard skips all defaults when that list is empty or has no current
+            // tblCardBindingSource. The guard skips all defaults when that list is empty or has no current
             // row.
-            if (this.hOeQFRg4wW.FocusedColumn != null && this.Ey52PEx7b3.Count > 0 && this.Ey52PEx7b3.CurrencyManager.Current != null)
+            if (this.hOeQFRg4wW.FocusedColumn != null && this.tblCardBindingSource.Count > 0 && this.tblCardBindingSource.CurrencyManager.Current != null)
             {
                 // Convert.ToInt32 throws if the current row's ID is DBNull.
-                int num = Convert.ToInt32(((DataRowView)this.Ey52PEx7b3.CurrencyManager.Current)["ID"]);
+                int num = Convert.ToInt32(((DataRowView)this.tblCardBindingSource.CurrencyManager.Current)["ID"]);
                 if (this.hOeQFRg4wW.FocusedColumn.FieldName != "FirmaID")
                 {
                     this.hOeQFRg4wW.SetRowCellValue(e.RowHandle, "FirmaID", num);
@@ -197,7 +197,7 @@ namespace QuaroRen
             // refused while the caption still reads STR_BACK_PICTURE_NONE.
             if (!this.nLP2dijQhm.Enabled)
             {
-                this.iBdQr0pcFr.Image = Kamera.PictureCek(this.iBdQr0pcFr.Image, Genel.PhotoCamera);
+                this.kartImg.Image = Kamera.PictureCek(this.kartImg.Image, Genel.PhotoCamera);
                 return;
             }
             if (this.lsd2BYDhjm.Caption == Resources.STR_BACK_PICTURE_NONE)
@@ -205,22 +205,22 @@ namespace QuaroRen
                 MessageBox.Goster(Resources.STR_PICTURE_WARN, Resources.STR_CAPTION_PRICE_WARN, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            this.iBdQr0pcFr.Image = Kamera.PictureCek(this.iBdQr0pcFr.Image, Genel.PhotoCamera);
+            this.kartImg.Image = Kamera.PictureCek(this.kartImg.Image, Genel.PhotoCamera);
         }
         private void trackBarControl1_EditValueChanged(object sender, EventArgs e)
         {
             // The track bar value is a percentage. For example, 75 becomes 0.75f opacity. A null
             // EditValue converts to 0, which makes the teeth fully transparent.
-            ToothButton.Opacity = Convert.ToSingle(Convert.ToDecimal(this.o7YRsK7q3W.EditValue) / 100m);
+            ToothButton.Opacity = Convert.ToSingle(Convert.ToDecimal(this.trackBarControl1.EditValue) / 100m);
             // ToothButton.Opacity is static, so the chart is repainted to apply the new value.
             this.C6pyn89Isc.Refresh();
         }
         private void iproforma_Click(object sender, ItemClickEventArgs e)
         {
-            if (this.Ey52PEx7b3.Count > 0 && this.Ey52PEx7b3.CurrencyManager.Current != null)
+            if (this.tblCardBindingSource.Count > 0 && this.tblCardBindingSource.CurrencyManager.Current != null)
             {
-                // The proforma report is built for the ID of the current row in Ey52PEx7b3.
-                new ProformaInvoiceReport(Convert.ToInt32(((DataRowView)this.Ey52PEx7b3.CurrencyManager.Current)["ID"])).ShowPreview();
+                // The proforma report is built for the ID of the current row in tblCardBindingSource.
+                new ProformaInvoiceReport(Convert.ToInt32(((DataRowView)this.tblCardBindingSource.CurrencyManager.Current)["ID"])).ShowPreview();
             }
         }
         private void listele()
@@ -239,11 +239,11 @@ namespace QuaroRen
                         if (this.Q0lREanBeF.EditValue != null && Convert.ToInt32(this.Q0lREanBeF.EditValue) != 0)
                         {
                             this.jLrsgomIo8.Enabled = true;
-                            this.ie7RYbmeF8.FillByID(this.wYp2gE3gjv.tblCashHistory, (long?)Convert.ToInt32(this.Q0lREanBeF.EditValue));
+                            this.TableAdapterManagerCashHistory.FillByID(this.dentisDataSet.tblCashHistory, (long?)Convert.ToInt32(this.Q0lREanBeF.EditValue));
                         }
                         else
                         {
-                            this.ie7RYbmeF8.FillByID(this.wYp2gE3gjv.tblCashHistory, (long?)Convert.ToInt32(this.Q0lREanBeF.EditValue));
+                            this.TableAdapterManagerCashHistory.FillByID(this.dentisDataSet.tblCashHistory, (long?)Convert.ToInt32(this.Q0lREanBeF.EditValue));
                         }
                         if (this.lGgRpmxVGO.RowCount == 0)
                         {
@@ -287,7 +287,7 @@ namespace QuaroRen
                     // The end bound is moved to midnight after the end date so movements during
                     // the end day are included. For example, a 1–3 March range becomes 1 March
                     // 00:00 to 4 March 00:00, and 3 March 15:00 falls inside it.
-                    this.ie7RYbmeF8.Fill(this.wYp2gE3gjv.tblCashHistory, new DateTime?(Convert.ToDateTime(this.zCtR0tKqrc.EditValue).Date), new DateTime?(Convert.ToDateTime(this.yy7RNUfo32.EditValue).Date.AddDays(1.0)), text);
+                    this.TableAdapterManagerCashHistory.Fill(this.dentisDataSet.tblCashHistory, new DateTime?(Convert.ToDateTime(this.zCtR0tKqrc.EditValue).Date), new DateTime?(Convert.ToDateTime(this.yy7RNUfo32.EditValue).Date.AddDays(1.0)), text);
                     // O5osE3tr3E is enabled only when the grid shows at least one row.
                     if (this.lGgRpmxVGO.RowCount == 0)
                     {

@@ -3,15 +3,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
-using QuaroRen.Xrays;
-using QuaroRen.Main;
 using WIM_TrialMaker;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using QuaroRen.Charts;
 using DevExpress.XtraGrid.Columns;
 using System.Net.Security;
 using System.IO.Ports;
@@ -224,7 +221,7 @@ namespace QuaroRen
                                 // and on searchTbCardNo2 having a value, since ToString is called
                                 // on it.
                                 int exhistSearchId = System.Convert.ToInt32(((DataRowView)(tblPeridontalInformationsBindingSource.CurrencyManager.Current))["HistoryID"]);
-                                tblHistoryTableAdapter.Fill(this.dCMSDataSet.tblHistory, exhistSearchId, ((object)searchTbCardNo2.EditValue).ToString());
+                                TableAdapterManagerHistory.Fill(this.dentisDataSet.tblHistory, exhistSearchId, ((object)searchTbCardNo2.EditValue).ToString());
                                 refreshButton.Refresh();
                                 MessageBox.Goster("Kayıt Silinmiştir", "Yapılan İşlem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             }
@@ -284,8 +281,8 @@ namespace QuaroRen
                         }
                         // This refresh runs whenever the list has rows, even if nothing was
                         // deleted. In that case cashHistoryID still holds its previous value.
-                        tblCardTableAdapter.Fill(this.dCMSDataSet.tblCard, ((object)comboBoxEdit1.EditValue).ToString());
-                        tblContactTableAdapter.Fill(this.dCMSDataSet.tblContact, (long)cashHistoryID);
+                        TableAdapterManagerCard.Fill(this.dentisDataSet.tblCard, ((object)comboBoxEdit1.EditValue).ToString());
+                        TableAdapterManagerContact.Fill(this.dentisDataSet.tblContact, (long)cashHistoryID);
                         xtraTabControl2.SelectedTabPage = xtraTabPage3;
                         ReHaveHistory();
                         listChart = false;
@@ -343,7 +340,7 @@ namespace QuaroRen
                             // The cash history is refilled for the whole days chosen in dateEdit15
                             // and dateEdit16, because .Date drops the time part, and for the
                             // current employee.
-                            tblCashHistoryTableAdapter.Fill(this.dCMSDataSet.tblCashHistory, System.Convert.ToDateTime(dateEdit15.EditValue).Date, System.Convert.ToDateTime(dateEdit16.EditValue).Date, GetEmployeeID());
+                            TableAdapterManagerCashHistory.Fill(this.dentisDataSet.tblCashHistory, System.Convert.ToDateTime(dateEdit15.EditValue).Date, System.Convert.ToDateTime(dateEdit16.EditValue).Date, GetEmployeeID());
                             MessageBox.Goster("Kayıt Silinmiştir", "Yapılan İşlem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }

@@ -9,10 +9,10 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid;
 
-using QuaroRen.Genel;
-using TrialMaker;
+using static QuaroRen.Genel;
+
 using System.Management;
-using QuaroRen._3_Dcms_Tanimlama;
+
 using System.Linq;
 
 namespace QuaroRen
@@ -225,7 +225,7 @@ namespace QuaroRen
                 // days and the current user, instead of deleting.
                 if (hareketID <= 0)
                 {
-                    tblCashHistoryTableAdapter.Fill(dsCash.tblCashHistory,
+                    TableAdapterManagerCashHistory.Fill(dentisDataSet.tblCashHistory,
                         Convert.ToDateTime(dtStartDate.EditValue).Date,
                         Convert.ToDateTime(dtEndDate.EditValue).Date, GetUserName());
                     CashList();
@@ -455,7 +455,7 @@ namespace QuaroRen
                            DevExpress.Utils.OptionsLayoutBase.FullLayout);
         }
 
-        private void xtraTabControl2_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
+        private void xtraTabControlCash_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
         {
             // A null Accounting_ID, including when no row is focused, lets the page change go
             // ahead.

@@ -40,7 +40,7 @@ namespace QuaroRen
 
 
                 // Starts a new current row; the save handler later reads its SIRA value.
-                Ne0hqvM1tt.AddNew();
+                tblAppointmentBindingSource.AddNew();
             }
             catch (Exception ex)
             {
@@ -110,8 +110,8 @@ namespace QuaroRen
                                     LVJh07ba54.Enabled = false;
                                     // Both tables are refilled so the grid and the scheduler show
                                     // the new appointment.
-                                    this.N8khw9sxGh.Fill(wYp2gE3gjv.tblAppointment);
-                                    this.WvCyMg8eOS.Fill(wYp2gE3gjv.tblScheduler);
+                                    this.TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
+                                    this.TableAdapterManagerScheduler.Fill(dentisDataSet.tblScheduler);
                                     // Detaching here stops later date changes from resetting the
                                     // slot selection once the entry is saved.
                                     qlKhCPQ5T1.EditValueChanged -= new EventHandler(dateEdit1_EditValueChanged);
@@ -121,7 +121,7 @@ namespace QuaroRen
                                     // Only a current row whose SIRA is zero or below is written on
                                     // this path; for any other row nothing is saved and no message
                                     // is shown.
-                                    if (Convert.ToInt32(((System.Data.DataRowView)(Ne0hqvM1tt.CurrencyManager.Current))["SIRA"]) <= 0)
+                                    if (Convert.ToInt32(((System.Data.DataRowView)(tblAppointmentBindingSource.CurrencyManager.Current))["SIRA"]) <= 0)
                                     {
                                         // The patient row is written first because the value
                                         // TekWorth returns here is converted to an int and stored
@@ -153,8 +153,8 @@ namespace QuaroRen
 
                                         // Both tables are refilled so the grid and the scheduler
                                         // show the new appointment.
-                                        this.N8khw9sxGh.Fill(wYp2gE3gjv.tblAppointment);
-                                        this.WvCyMg8eOS.Fill(wYp2gE3gjv.tblScheduler);
+                                        this.TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
+                                        this.TableAdapterManagerScheduler.Fill(dentisDataSet.tblScheduler);
 
                                         VJohvGA3UT.Enabled = true;
                                         abXZjCObSN.Enabled = true;

@@ -20,7 +20,7 @@ namespace QuaroRen
     {
         /// <summary>
         /// Cancels the focused appointment after a Yes/No prompt, then reloads both tables and
-        /// resets the buttons. The finally block calls El47P1BLRi on every exit from the try,
+        /// resets the buttons. The finally block calls dateEdit1_EditValueChanged on every exit from the try,
         /// including the early returns, but not when the check just above the try leaves first.
         /// </summary>
         private void barButtonItem23_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -28,11 +28,11 @@ namespace QuaroRen
             if (pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.wVhaDf9Dlt(196)) return;
             try
             {
-                if (Ne0hqvM1tt.CurrencyManager.Count > 0)
+                if (tblAppointmentBindingSource.CurrencyManager.Count > 0)
                 {
                     // Only a row whose key is above zero is cancelled. A row with a key of zero or
                     // less skips straight to the reload below.
-                    if (Convert.ToInt32(((DataRowView)Ne0hqvM1tt.CurrencyManager.Current)[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(18534)]) > 0)
+                    if (Convert.ToInt32(((DataRowView)tblAppointmentBindingSource.CurrencyManager.Current)[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(18534)]) > 0)
                     {
                         if (RtEhafh0iu.GetFocusedRowCellValue(pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(18534)) == null) return;
                         if (MessageBox.Goster(pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(20428), pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(1406), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
@@ -52,8 +52,8 @@ namespace QuaroRen
                         MessageBox.Goster(pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(21308), pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(20000), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
 
-                    N8khw9sxGh.Fill(wYp2gE3gjv.tblAppointment);
-                    WvCyMg8eOS.Fill(wYp2gE3gjv.tblScheduler);
+                    TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
+                    TableAdapterManagerScheduler.Fill(dentisDataSet.tblScheduler);
                     U1bhZq022c.Caption = pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(20000);
                     u5ah4COVEO.Enabled = false;
                     VJohvGA3UT.Enabled = true;
@@ -81,7 +81,7 @@ namespace QuaroRen
             }
             finally
             {
-                El47P1BLRi(null, null);
+                dateEdit1_EditValueChanged(null, null);
             }
 
         }
@@ -151,16 +151,16 @@ namespace QuaroRen
                 if (abXZjCObSN.Caption == pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(9706))
                 {
                     LVJh07ba54.EditValue = eVKh1MUkDB.Text;
-                    // Each += adds one more subscription, so El47P1BLRi runs once per subscription
+                    // Each += adds one more subscription, so dateEdit1_EditValueChanged runs once per subscription
                     // on every value change. Each -= removes only one.
-                    qlKhCPQ5T1.EditValueChanged += new EventHandler(El47P1BLRi);
+                    qlKhCPQ5T1.EditValueChanged += new EventHandler(dateEdit1_EditValueChanged);
                 }
                 else
                 {
                     LVJh07ba54.EditValue = eVKh1MUkDB.Text;
-                    qlKhCPQ5T1.EditValueChanged -= new EventHandler(El47P1BLRi);
+                    qlKhCPQ5T1.EditValueChanged -= new EventHandler(dateEdit1_EditValueChanged);
                 }
-                if (Ne0hqvM1tt.AllowNew)
+                if (tblAppointmentBindingSource.AllowNew)
                 {
                     // Focuses the first row with a negative key and gives the editor the fixed
                     // text for that case.
@@ -202,9 +202,9 @@ namespace QuaroRen
                 {
                     // The current card id is captured before the refill, so the same card can be
                     // focused again afterwards.
-                    Int32 selectedCardID = Convert.ToInt32(((DataRowView)Ey52PEx7b3.CurrencyManager.Current).Row[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]);
-                    EiXvNKqf5W.Delete(dr[0].ToString());
-                    oL42b125MJ.Fill(wYp2gE3gjv.tblCard, pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(13522));
+                    Int32 selectedCardID = Convert.ToInt32(((DataRowView)tblCardBindingSource.CurrencyManager.Current).Row[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]);
+                    TableAdapterManagerLog.Delete(dr[0].ToString());
+                    TableAdapterManagerCard.Fill(dentisDataSet.tblCard, pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(13522));
                     for (int i = 0; i < SMx2FFGZIG.DataRowCount; i++)
                     {
                         if (Convert.ToInt32(SMx2FFGZIG.GetDataRow(i)[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]) == selectedCardID)
@@ -223,31 +223,31 @@ namespace QuaroRen
                     // The filter value is read before the refill, because the refill reloads the
                     // contacts for this id.
                     Int64 selCardID = Convert.ToInt64(((DataRowView)VZ0QMUDKQt.CurrencyManager.Current)[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(9732)]);
-                    EiXvNKqf5W.Delete(dr[0].ToString());
-                    aQJQltms89.Fill(wYp2gE3gjv.tblContact, selCardID);
+                    TableAdapterManagerLog.Delete(dr[0].ToString());
+                    TableAdapterManagerContact.Fill(dentisDataSet.tblContact, selCardID);
                 }
 
                 if (dr[0].ToString() == pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(21480))
                 {
-                    EiXvNKqf5W.Delete(dr[0].ToString());
+                    TableAdapterManagerLog.Delete(dr[0].ToString());
                     // On that page only today's appointments are loaded; on any other page, all of
                     // them.
                     if (iwW2mqs8lV.SelectedPage == n7e2Hdqpq4)
-                        N8khw9sxGh.FillByPdate(wYp2gE3gjv.tblAppointment, DateTime.Now.Date.ToString());
+                        TableAdaptertblAppointment.FillByPdate(dentisDataSet.tblAppointment, DateTime.Now.Date.ToString());
                     else
-                        N8khw9sxGh.Fill(wYp2gE3gjv.tblAppointment);
+                        TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
                 }
 
                 if (dr[0].ToString() == pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(21512))
                 {
-                    EiXvNKqf5W.Delete(dr[0].ToString());
+                    TableAdapterManagerLog.Delete(dr[0].ToString());
                     N2Z7LdkJFr();
                 }
 
                 if (dr[0].ToString() == pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(21544))
                 {
-                    EiXvNKqf5W.Delete(dr[0].ToString());
-                    WvCyMg8eOS.Fill(wYp2gE3gjv.tblScheduler);
+                    TableAdapterManagerLog.Delete(dr[0].ToString());
+                    TableAdapterManagerScheduler.Fill(dentisDataSet.tblScheduler);
                 }
             }
         }
@@ -255,13 +255,13 @@ namespace QuaroRen
         [System.Diagnostics.DebuggerNonUserCode]
         private void dentalPanel1_OnEklenenHastaliklarListeChanged(object sender, EventArgs e)
         {
-            Ssav0NY6k0.Start();
+            timer1.Start();
         }
 
         [System.Diagnostics.DebuggerNonUserCode]
         private void dentalPanel1_OnYapilanIslemlerListeChanged(object sender, EventArgs e)
         {
-            Ssav0NY6k0.Stop();
+            timer1.Stop();
         }
 
         private void abXZjCObSN_CheckedChanged(object sender, ItemClickEventArgs e)
@@ -288,8 +288,8 @@ namespace QuaroRen
 
                 // Leaving the checked mode reloads all appointments and stops reacting to value
                 // changes in qlKhCPQ5T1.
-                N8khw9sxGh.Fill(wYp2gE3gjv.tblAppointment);
-                qlKhCPQ5T1.EditValueChanged -= new EventHandler(El47P1BLRi);
+                TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
+                qlKhCPQ5T1.EditValueChanged -= new EventHandler(dateEdit1_EditValueChanged);
             }
             else
             {
@@ -305,10 +305,10 @@ namespace QuaroRen
 
                 abXZjCObSN.Caption = pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(9706);
                 u5ah4COVEO.Caption = pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(11608);
-                // Subscribes and then runs El47P1BLRi at once, so the grid reflects the current
+                // Subscribes and then runs dateEdit1_EditValueChanged at once, so the grid reflects the current
                 // value without waiting for a change.
-                qlKhCPQ5T1.EditValueChanged += new EventHandler(El47P1BLRi);
-                El47P1BLRi(null, null);
+                qlKhCPQ5T1.EditValueChanged += new EventHandler(dateEdit1_EditValueChanged);
+                dateEdit1_EditValueChanged(null, null);
             }
         }
 
@@ -346,7 +346,7 @@ namespace QuaroRen
             {
                 if (krTQZp6bDG.Text == pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(21606))
                 {
-                    frmDoctorSec frmSec = new frmDoctorSec(Convert.ToInt32(((DataRowView)Ey52PEx7b3.CurrencyManager.Current)[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]));
+                    frmDoctorSec frmSec = new frmDoctorSec(Convert.ToInt32(((DataRowView)tblCardBindingSource.CurrencyManager.Current)[pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(7674)]));
                     frmSec.ShowDialog();
                     // The text is reset so that picking the same entry again changes the text and
                     // opens the dialog again.
@@ -362,9 +362,9 @@ namespace QuaroRen
         protected override void Dispose(bool disposing)
         {
             // Disposes the components container only on an explicit Dispose, not from a finalizer.
-            if (disposing && (d072pAla7D != null))
+            if (disposing && (components != null))
             {
-                d072pAla7D.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -102,11 +102,11 @@ namespace QuaroRen
             }
             #endregion Payment Binding to Scheduler
 
-            tblDoctorTableAdapter.Fill(dentistDataSet.tblDoctor);
-            tblSchedulerTableAdapter.Fill(dentistDataSet.tblScheduler);
+            TableAdapterManagerDoctor.Fill(dentisDataSet.tblDoctor);
+            TableAdapterManagerScheduler.Fill(dentisDataSet.tblScheduler);
             // Called directly so that the data for the initially selected tab loads. The handler
             // never reads sender or e.
-            xtraTabControl1_SelectedPageChanged(null, null);
+            xtraTabControl1_SelectedPageChanged(null, (EventArgs)null);
 
             #region Treatment Methot (Binding)
             DataTable dt_treatmentProc = new DataTable();
@@ -153,9 +153,9 @@ namespace QuaroRen
             LoadSelectedPatient();
             // Only the first of the comma-separated resource values is kept. A null EditValue
             // throws here.
-            ResourcesUserControl_DefinedResources.EditValue = ResourcesUserControl_DefinedResources.EditValue.ToString().Split(',')[0];
+            doctorControl.EditValue = doctorControl.EditValue.ToString().Split(',')[0];
 
-            CheckedListBoxControl chkResource = ResourcesUserControl_DefinedResources.ResourcesCheckedListBoxControl as CheckedListBoxControl;
+            CheckedListBoxControl chkResource = doctorControl.ResourcesCheckedListBoxControl as CheckedListBoxControl;
             chkResource.UnCheckAll();
         }
 
@@ -165,17 +165,17 @@ namespace QuaroRen
             if (xtraTabControl1.SelectedPage == ItemPage_PatientBase)
             {
                 // lue_Area must have a value. A null EditValue throws before the fill.
-                tblCardTableAdapter.Fill(dentistDataSet.tblCard, lue_Area.EditValue.ToString());
+                TableAdapterManagerCard.Fill(dentisDataSet.tblCard, lue_Area.EditValue.ToString());
                 LoadSelectedPatient();
             }
             else if (xtraTabControl1.SelectedPage == ItemPage_PatientSearch)
             {
-                tblCardAramaTableAdapter.Fill(dentistDataSet.tblCardArama, lue_Area.EditValue.ToString());
+                TableAdapterSearchManager.Fill(dentisDataSet.tblCardArama, lue_Area.EditValue.ToString());
                 GetEvntsPatientSearch();
             }
             else if (xtraTabControl1.SelectedPage == ItemPageAppoinment)
             {
-                tblSchedulerTableAdapter.Fill(dentistDataSet.tblScheduler);
+                TableAdapterManagerScheduler.Fill(dentisDataSet.tblScheduler);
             }
         }
 
@@ -183,7 +183,7 @@ namespace QuaroRen
         {
             // A tooth click records a treatment only when a patient is selected and an appointment
             // is current. Otherwise it is ignored.
-            if (isPatientSelected && tblCardBindingSource.Count > 0 && tblCardBindingSource.CurrencyManager.Current != null)
+            if (isPatientLoaded && tblCardBindingSource.Count > 0 && tblCardBindingSource.CurrencyManager.Current != null)
             {
                 DataRowView rowHome = (DataRowView)tblCardBindingSource.CurrencyManager.Current;
                 if (tblAppointmentBindingSource.Count > 0 && tblAppointmentBindingSource.CurrencyManager.Current != null)
@@ -249,16 +249,16 @@ namespace QuaroRen
 
                     // Each anamnesis fill uses the same past-appointment setting with the
                     // patient's Id.
-                    anamnesisTableAdapter.Fill(dentistDataSet.tblAnamnesis, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
-                    anamnesisUsedMedicineTableAdapter.Fill(dentistDataSet.tblAnamnesisUsedMedicine, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
+                    anamnesisTableAdapter.Fill(dentisDataSet.tblAnamnesis, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
+                    TableAdapterManagerUsedMedicine.Fill(dentisDataSet.tblAnamnesisUsedMedicine, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
 
-                    tblAbamnezAllergyTableAdapter.Fill(dentistDataSet.tblAbamnezAllergy, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
-                    tblAnamnesisDigerTableAdapter.Fill(dentistDataSet.tblAnamnesisDiger, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
+                    TableAdapterManagerAnamnesisAllergi.Fill(dentisDataSet.tblAbamnezAllergy, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
+                    TableAdapterManagerDiger.Fill(dentisDataSet.tblAnamnesisDiger, Genel.settings[nameof(Settings.AskAnanmnezFromPastAppoinment)], debitId);
 
                     #region GetHistory
 
-                    tblHistoryTableAdapter.Fill(dentistDataSet.tblHistory, debitId, lue_Treatment.EditValue.ToString());
-                    tblContactTableAdapter.Fill(dentistDataSet.tblContact, (Int64)debitId);
+                    TableAdapterManagerHistory.Fill(dentisDataSet.tblHistory, debitId, lue_Treatment.EditValue.ToString());
+                    TableAdapterManagerContact.Fill(dentisDataSet.tblContact, (Int64)debitId);
 
                     #endregion
                     dentistDentalChart_Home.ID = debitId;
@@ -391,7 +391,7 @@ namespace QuaroRen
                 {
 
                     // Today's date is passed as text in the current culture's format.
-                    tblAppointmentTableAdapter.FillByPdate(dentistDataSet.tblAppointment, DateTime.Now.Date.ToString());
+                    TableAdaptertblAppointment.FillByPdate(dentisDataSet.tblAppointment, DateTime.Now.Date.ToString());
                     tabMainPage.SelectedTabPage = hp1_1;
                 }
                 else if (xtraTabControl1.SelectedPage == ItemPage_PatientSearch)
@@ -405,12 +405,12 @@ namespace QuaroRen
                 }
                 else if (xtraTabControl1.SelectedPage == ItemPageAppoinment)
                 {
-                    scheduler_Appointment.Start = DateTime.Now.Date;
+                    schedulerControl1.Start = DateTime.Now.Date;
                     tabMainPage.SelectedTabPage = hp3_3;
                 }
                 else
                 {
-                    tblAppointmentTableAdapter.Fill(dentistDataSet.tblAppointment);
+                    TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
                     tabMainPage.SelectedTabPage = hp4_4;
                 }
 
@@ -428,7 +428,7 @@ namespace QuaroRen
             if (xtraTabControl1.SelectedPage == ItemPage_PatientBase)
             {
 
-                tblAppointmentTableAdapter.FillByPdate(dentistDataSet.tblAppointment, DateTime.Now.Date.ToString());
+                TableAdaptertblAppointment.FillByPdate(dentisDataSet.tblAppointment, DateTime.Now.Date.ToString());
                 tabMainPage.SelectedTabPage = hp1_1;
             }
             else if (xtraTabControl1.SelectedPage == ItemPage_PatientSearch)
@@ -449,12 +449,12 @@ namespace QuaroRen
             }
             else if (xtraTabControl1.SelectedPage == ItemPageAppoinment)
             {
-                scheduler_Appointment.Start = DateTime.Now.Date;
+                schedulerControl1.Start = DateTime.Now.Date;
                 tabMainPage.SelectedTabPage = hp3_3;
             }
             else
             {
-                tblAppointmentTableAdapter.Fill(dentistDataSet.tblAppointment);
+                TableAdaptertblAppointment.Fill(dentisDataSet.tblAppointment);
                 tabMainPage.SelectedTabPage = hp4_4;
             }
 
