@@ -42,7 +42,7 @@ sealed partial class Session
             else if (kind.IsAny("PROC", "PROCEDURE")) CreateProc(s, i, alter);
             else if (kind.Is("FUNCTION")) CreateFunction(t, i, alter);
             else if (kind.Is("TABLE") && !alter) CreateTable(t, i);
-            else if (kind.Is("VIEW") && !alter) RunSql(t, 0, ctx);
+            else if (kind.Is("VIEW") && !alter) CreateView(t, i, ctx);
             else if (kind.IsAny("UNIQUE", "CLUSTERED", "NONCLUSTERED", "INDEX")) CreateIndex(t, i - 1);
             else throw Unsupported(f.S + " " + kind.S);
             return;
@@ -92,6 +92,42 @@ sealed partial class Session
             return;
         }
         throw Unsupported(f.S);
+    }
+
+    // ---- views ----
+
+    /// <summary>
+    /// CREATE VIEW. A view that selects plain columns of one table takes INSERT, UPDATE and DELETE as
+    /// SQL Server's updatable views do: SQLite triggers write the table, matching rows by the view's
+    /// first column.
+    /// </summary>
+    void CreateView(List<Tok> t, int i, Ctx ctx)
+    {
+        RunSql(t, 0, ctx);
+        string view = TSql.Name(t, ref i);
+        int select = t.FindIndex(i, x => x.Is("SELECT")), from = t.FindIndex(i, x => x.Is("FROM"));
+        int j = from + 1;
+        string table = from < 0 ? null : TSql.Name(t, ref j);
+        if (select < 0 || table == null || j < t.Count && !t[j].Is("WHERE"))
+            return;
+        var columns = new List<(string Column, string Alias)>();
+        foreach (List<Tok> item in TSql.SplitCommas(t, select + 1, from))
+        {
+            int k = 0;
+            string column = TSql.Name(item, ref k);
+            if (k < item.Count && item[k].Is("AS"))
+                k++;
+            if (column == null || k < item.Count - 1)
+                return;
+            columns.Add((column, k < item.Count ? item[k].S : column));
+        }
+        string key = TSql.Quote(columns[0].Column) + " = OLD." + TSql.Quote(columns[0].Alias);
+        string name = TSql.Quote(view), body = TSql.Quote(table);
+        Plain(Conn, "CREATE TRIGGER " + TSql.Quote(view + "__update") + " INSTEAD OF UPDATE ON " + name + " BEGIN UPDATE " + body + " SET " +
+            string.Join(", ", columns.Select(c => TSql.Quote(c.Column) + " = NEW." + TSql.Quote(c.Alias))) + " WHERE " + key + "; END");
+        Plain(Conn, "CREATE TRIGGER " + TSql.Quote(view + "__insert") + " INSTEAD OF INSERT ON " + name + " BEGIN INSERT INTO " + body + " (" +
+            string.Join(", ", columns.Select(c => TSql.Quote(c.Column))) + ") VALUES (" + string.Join(", ", columns.Select(c => "NEW." + TSql.Quote(c.Alias))) + "); END");
+        Plain(Conn, "CREATE TRIGGER " + TSql.Quote(view + "__delete") + " INSTEAD OF DELETE ON " + name + " BEGIN DELETE FROM " + body + " WHERE " + key + "; END");
     }
 
     // ---- tables ----
