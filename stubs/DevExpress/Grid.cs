@@ -812,7 +812,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private object GetUnboundValue(GridColumn column, int rowHandle)
         {
-            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, rowHandle, null, true);
+            CustomColumnDataEventArgs args = new CustomColumnDataEventArgs(column, GetDataSourceRowIndex(rowHandle), null, true);
             CustomUnboundColumnData?.Invoke(this, args);
             return args.Value;
         }
@@ -820,6 +820,29 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetRow(int rowHandle) => source != null && rowHandle >= 0 && rowHandle < source.Count ? source[rowHandle] : null;
 
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
+
+        /// <summary>
+        /// A row's index in the list behind the grid: for a table, its place in the table, which a
+        /// sort of the grid leaves as it is; otherwise the row handle.
+        /// </summary>
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            DataRow row = GetDataRow(rowHandle);
+            return row != null ? row.Table.Rows.IndexOf(row) : rowHandle;
+        }
+
+        /// <summary>The row handle of a row given by its index in the list behind the grid.</summary>
+        public int GetRowHandle(int listSourceRowIndex)
+        {
+            for (int handle = 0; handle < RowCount; handle++)
+            {
+                if (GetDataSourceRowIndex(handle) == listSourceRowIndex)
+                {
+                    return handle;
+                }
+            }
+            return GridControl.InvalidRowHandle;
+        }
 
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
 
@@ -938,6 +961,19 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     source.RemoveAt(row);
                 }
+            }
+        }
+
+        public void DeleteRow(int rowHandle)
+        {
+            DataRowView rowView = GetRow(rowHandle) as DataRowView;
+            if (rowView != null)
+            {
+                rowView.Delete();
+            }
+            else if (rowHandle >= 0 && rowHandle < RowCount)
+            {
+                source.RemoveAt(rowHandle);
             }
         }
 

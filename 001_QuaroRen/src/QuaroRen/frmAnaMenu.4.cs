@@ -261,13 +261,13 @@ namespace QuaroRen
                         this.Q0lREanBeF.EditValue = null;
                     }
                 }
-                else if (Convert.ToDateTime(this.zCtR0tKqrc.EditValue) > Convert.ToDateTime(this.yy7RNUfo32.EditValue))
+                else if (this.zCtR0tKqrc.EditValue != null && this.yy7RNUfo32.EditValue != null && Convert.ToDateTime(this.zCtR0tKqrc.EditValue) > Convert.ToDateTime(this.yy7RNUfo32.EditValue))
                 {
                     MessageBox.Goster(Resources.STR_CAPTION_DATE_FIRST, Resources.STR_CAPTION_PRICE_WARN, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     int num = 0;
                     while (num < this.lGgRpmxVGO.RowCount)
                     {
-                        this.lGgRpmxVGO.DeleteSelectedRows();
+                        this.lGgRpmxVGO.DeleteRow(num);
                     }
                     this.O5osE3tr3E.Enabled = false;
                 }
@@ -277,7 +277,7 @@ namespace QuaroRen
                     int num2 = 0;
                     while (num2 < this.lGgRpmxVGO.RowCount)
                     {
-                        this.lGgRpmxVGO.DeleteSelectedRows();
+                        this.lGgRpmxVGO.DeleteRow(num2);
                     }
                     this.O5osE3tr3E.Enabled = false;
                 }
@@ -357,7 +357,7 @@ namespace QuaroRen
                 int num = 0;
                 while (num < this.lGgRpmxVGO.RowCount)
                 {
-                    this.lGgRpmxVGO.DeleteSelectedRows();
+                    this.lGgRpmxVGO.DeleteRow(num);
                 }
             }
         }

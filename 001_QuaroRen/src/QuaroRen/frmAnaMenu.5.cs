@@ -327,13 +327,13 @@ namespace QuaroRen
             {
                 if (e.KeyData == Keys.Delete)
                 {
-                    // The Delete key does nothing unless a HistoryID is focused, and then only
+                    // The Delete key does nothing unless a cash row is focused, and then only
                     // after confirmation.
-                    if (gridView4.GetFocusedRowCellValue("HistoryID") != null)
+                    if (gridView10.GetFocusedRowCellValue("CashID") != null)
                     {
                         if (MessageBox.Goster("Kaydı silmek istediğinizden eminmisiniz?", "Silme İşlemi", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            int Id = System.Convert.ToInt32(gridView4.GetFocusedRowCellValue("HistoryID").ToString());
+                            int Id = System.Convert.ToInt32(gridView10.GetFocusedRowCellValue("CashID").ToString());
                             Genel.connection.TekWorth("delete from tblCash where CashID=@historyID"
                             , new SqlParameter[]{
                             Genel.connection.SetParameter("@historyID", SqlDbType.Int, Id, 0)}, false);

@@ -185,7 +185,8 @@ namespace QuaroRen
                         Genel.connection.SetParameter("@NetWait", SqlDbType.VarChar, gridView2.GetFocusedRowCellValue("Accounting_FirmID"),0),
                         Genel.connection.SetParameter("@NetSum", SqlDbType.VarChar, gridView2.GetFocusedRowCellValue("Accounting_Currency"),0),
                         Genel.connection.SetParameter("@Describe", SqlDbType.Decimal, gridView2.GetFocusedRowCellValue("Accounting_BankRate"),0),
-                        Genel.connection.SetParameter("@Processdesc", SqlDbType.VarChar, gridView2.GetFocusedRowCellValue("Accounting_Description"),0)
+                        Genel.connection.SetParameter("@Processdesc", SqlDbType.VarChar, gridView2.GetFocusedRowCellValue("Accounting_Description"),0),
+                        Genel.connection.SetParameter("@PayID", SqlDbType.Int, gridView2.GetFocusedRowCellValue("PayID"),0)
                          }, false);
 
                 MessageBox.Goster("Seçmiş olduğunuz hareket bilgisi iptal edilmiştir.", "Tahsilatlar",
@@ -230,14 +231,14 @@ namespace QuaroRen
                         Convert.ToDateTime(dtEndDate.EditValue).Date, GetUserName());
                     CashList();
                 }
-                else if (MessageBox.Goster("", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
+                else if (MessageBox.Goster("Seçmiş olduğunuz hareket silinecektir. Onaylıyor musunuz?", "Tahsilatlar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes
                     && gridView2.GetFocusedRowCellValue("Accounting_ID") != null)
                 {
-                    Genel.connection.TekWorth("", new[] {
+                    Genel.connection.TekWorth("delete from Accounting where Accounting_ID=@hareketID", new[] {
                         Genel.connection.SetParameter("@hareketID", SqlDbType.Int, hareketID,0)
                     }, false);
                     CashList();
-                    MessageBox.Goster("", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Goster("Seçmiş olduğunuz hareket bilgisi silinmiştir.", "Tahsilatlar", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception hata)
@@ -289,16 +290,16 @@ namespace QuaroRen
             {
                 // Convert.ToInt32 turns a null cell into 0, so with no focused row nothing is
                 // written.
-                int hareketID = Convert.ToInt32(gridView3.GetFocusedRowCellValue("Accounting_ID"));
+                int hareketID = Convert.ToInt32(gridView3x.GetFocusedRowCellValue("Accounting_ID"));
                 if (hareketID > 0)
                 {
-                    Genel.connection.TekWorth("", new[] {
-                        Genel.connection.SetParameter("", SqlDbType.Decimal, Convert.ToDecimal(gridView3.GetFocusedRowCellValue("")),0),
+                    Genel.connection.TekWorth("update Accounting set Accounting_Amount=@Accounting_Amount where Accounting_ID=@hareketID and Accounting_Type=N'Borç'", new[] {
+                        Genel.connection.SetParameter("@Accounting_Amount", SqlDbType.Decimal, Convert.ToDecimal(gridView3x.GetFocusedRowCellValue("Accounting_Amount")),0),
                         Genel.connection.SetParameter("@hareketID", SqlDbType.Int, hareketID,0)
                     }, false);
-                    // Refreshing gridView1 makes its unbound amount columns query again and pick
+                    // Refreshing gridView2 makes its unbound amount columns query again and pick
                     // up the edited value.
-                    gridView1.RefreshData();
+                    gridView2.RefreshData();
                 }
             }
             catch (Exception hata)
@@ -316,15 +317,15 @@ namespace QuaroRen
         private void gridView1_CustomUnboundColumnData(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDataEventArgs e)
         {
             double net = 0.0, toplam = 0.0;
-            int ozelkod = e.ListSourceRowIndex;
-            int currentHareketID = Convert.ToInt32(gridView1.GetRowCellValue(ozelkod, "Accounting_ID"));
+            int ozelkod = gridView2.GetRowHandle(e.ListSourceRowIndex);
+            int currentHareketID = Convert.ToInt32(gridView2.GetRowCellValue(ozelkod, "Accounting_ID"));
             if (currentHareketID > 0)
             {
                 switch (e.Column.FieldName)
                 {
                     case "Accounting_TotalsPrice":
-                        net = Convert.ToDouble((gridView1.GetRowCellValue(ozelkod, "Net Odenecek")));
-                        toplam = Convert.ToDouble((gridView1.GetRowCellValue(ozelkod, "Tahsil Edilen")));
+                        net = Convert.ToDouble((gridView2.GetRowCellValue(ozelkod, "Net Odenecek")));
+                        toplam = Convert.ToDouble((gridView2.GetRowCellValue(ozelkod, "Tahsil Edilen")));
                         e.Value = net - toplam;
                         break;
                     case "Tahsil Edilen":

@@ -146,7 +146,8 @@ namespace QuaroRen
 
         /// <summary>
         /// Lists the cash book's movements (Accounting) of the chosen dates, or all of them; the
-        /// detailed list shows the cancelled lines too.
+        /// detailed list shows the cancelled lines too. The second grid shows their charges, whose
+        /// amounts can be edited there.
         /// </summary>
         private void CashList()
         {
@@ -158,6 +159,7 @@ namespace QuaroRen
                     Genel.connection.SetParameter("@Start", SqlDbType.DateTime, dtStartDate.EditValue == null ? (object)DBNull.Value : Convert.ToDateTime(dtStartDate.EditValue).Date, 0),
                     Genel.connection.SetParameter("@End", SqlDbType.DateTime, dtEndDate.EditValue == null ? (object)DBNull.Value : Convert.ToDateTime(dtEndDate.EditValue).Date.AddDays(1), 0) }, false);
             gridControl2.DataSource = dt;
+            gridControl3.DataSource = new BindingSource(new DataView(dt), "") { Filter = "Accounting_Type = 'Borç'" };
             barPrint.Enabled = gridView2.RowCount > 0;
         }
 

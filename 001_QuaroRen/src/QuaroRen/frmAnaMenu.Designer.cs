@@ -1216,7 +1216,7 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "credit", Caption = "credit", Visible = true, VisibleIndex = 8 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "balance", Caption = "balance", Visible = true, VisibleIndex = 9 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "firstVisitDate", Caption = "firstVisitDate", Visible = true, VisibleIndex = 10 }});
-            this.gridView1.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView1_CustomUnboundColumnData);
+            this.gridView2.CustomUnboundColumnData += new DevExpress.XtraGrid.Views.Base.CustomColumnDataEventHandler(this.gridView1_CustomUnboundColumnData);
             this.kartImg.Size = new System.Drawing.Size(120, 120);
             this.kartImg.Name = "kartImg";
             this.kartImg.Click += new System.EventHandler(this.pictureEdit1_Click);
@@ -1351,7 +1351,7 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CommonFee", Caption = "CommonFee", Visible = true, VisibleIndex = 9 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Explanation", Caption = "Explanation", Visible = true, VisibleIndex = 10 }});
             this.historyGridControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.historyGridControl_KeyDown);
-            this.gridView3.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView3_RowUpdated);
+            this.gridView3x.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView3_RowUpdated);
             this.gridControlTreatments.Size = new System.Drawing.Size(860, 150);
             this.gridControlTreatments.Name = "gridControlTreatments";
             this.gridControlTreatments.DataSource = this.tblHistoryBindingSource;
@@ -1717,14 +1717,16 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_BankRate", Caption = "Accounting_BankRate", Visible = true, VisibleIndex = 6 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Description", Caption = "Accounting_Description", Visible = true, VisibleIndex = 7 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_TotalsPrice", Caption = "Accounting_TotalsPrice", Visible = true, VisibleIndex = 8 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 9 }});
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 9 },
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Tahsil Edilen", Caption = "Tahsil Edilen", UnboundType = DevExpress.Data.UnboundColumnType.Decimal, Visible = true, VisibleIndex = 10 },
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Net Odenecek", Caption = "Net Odenecek", UnboundType = DevExpress.Data.UnboundColumnType.Decimal, Visible = true, VisibleIndex = 11 }});
             this.gridControl3.Size = new System.Drawing.Size(860, 300);
             this.gridControl3.Name = "gridControl3";
             this.gridControl3.MainView = this.gridView3x;
             this.gridControl3.ViewCollection.Add(this.gridView3x);
             this.gridView3x.GridControl = this.gridControl3;
             this.gridView3x.Name = "gridView3x";
-            this.gridView3x.OptionsBehavior.Editable = false;
+            this.gridView3x.OptionsBehavior.Editable = true;
             this.gridView3x.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_ID", Caption = "Accounting_ID", Visible = true, VisibleIndex = 0 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Date", Caption = "Accounting_Date", Visible = true, VisibleIndex = 1 },
@@ -1735,7 +1737,8 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_BankRate", Caption = "Accounting_BankRate", Visible = true, VisibleIndex = 6 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Description", Caption = "Accounting_Description", Visible = true, VisibleIndex = 7 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_TotalsPrice", Caption = "Accounting_TotalsPrice", Visible = true, VisibleIndex = 8 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 9 }});
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 9 },
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Amount", Caption = "Accounting_Amount", Visible = true, VisibleIndex = 10 }});
             this.gridControl5.Size = new System.Drawing.Size(860, 200);
             this.gridControl5.Name = "gridControl5";
             this.gridControl5.DataSource = this.tblPrescriptionBindingSource;
