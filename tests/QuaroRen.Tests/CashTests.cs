@@ -157,6 +157,7 @@ namespace QuaroRen.Tests
             Get<XtraTabControl>("xtraTabControl1").SelectedTabPage = Get<XtraTabPage>("ItemPage_PatientBase");
             Get<XtraTabControl>("xtraTabControl2").SelectedTabPage = Get<XtraTabPage>("xtraTabPageCash");
             Application.DoEvents();
+            Get<BindingSource>("tblCardBindingSource").Position = 1;
             DataGridView shown = Get<GridControl>("gridControlInvoiceLines").InnerGrid;
             shown.CurrentCell = shown.Rows[0].Cells["Description"];
 
