@@ -460,7 +460,7 @@ namespace QuaroRen
         {
             // A null Accounting_ID, including when no row is focused, lets the page change go
             // ahead.
-            if (gridView1.GetFocusedRowCellValue("Accounting_ID") == null)
+            if (gridView2.GetFocusedRowCellValue("Accounting_ID") == null)
             {
                 e.Cancel = false;
                 return;
@@ -468,7 +468,7 @@ namespace QuaroRen
 
             // DevExpress uses negative handles for non-data rows, so any handle of -1 or below
             // blocks the change.
-            if (gridView1.FocusedRowHandle <= -1)
+            if (gridView2.FocusedRowHandle <= -1)
             {
                 e.Cancel = true;
                 MessageBox.Goster("Lütfen Hareket seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
