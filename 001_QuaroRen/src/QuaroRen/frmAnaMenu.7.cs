@@ -55,10 +55,9 @@ namespace QuaroRen
         {
             try
             {
-                // The slot text is parsed before any of the checks below, and the end time is the
-                // start plus 30 minutes, so 14:30 gives 15:00. Text that cannot be parsed throws
-                // and goes to the catch at the end.
-                DateTime endDateTimeTemp = Convert.ToDateTime(LVJh07ba54.Text);
+                // The end time is the start plus 30 minutes, so 14:30 gives 15:00. No slot leaves
+                // it unset; the checks below report that.
+                DateTime endDateTimeTemp; DateTime.TryParse(LVJh07ba54.Text, out endDateTimeTemp);
                 DateTime endDateTime=endDateTimeTemp.AddMinutes(30);
                 if (YAlhr1529s.Text != string.Empty)
                 {
@@ -95,7 +94,7 @@ namespace QuaroRen
                                          Convert.ToDateTime(qlKhCPQ5T1.EditValue).Date.Add(
                                          Convert.ToDateTime(LVJh07ba54.Text).TimeOfDay), 0),
                                          Genel.connection.SetParameter("@PatientName",SqlDbType.VarChar,YAlhr1529s.Text+" "+lVIhp5ueGt.Text, 0),
-                                        Genel.connection.SetParameter("@ID", SqlDbType.BigInt, RtEhafh0iu.GetFocusedRowCellValue("SIRA"), 0) }, false);
+                                        Genel.connection.SetParameter("@ID", SqlDbType.BigInt, xy3vsKopMS.Text, 0) }, false);
 
 
                                     MessageBox.Goster("Hasta randevusu başarıyla oluşturuldu.", "Tamamlandı", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -134,11 +133,13 @@ namespace QuaroRen
                                          Genel.connection.SetParameter("@LastVisitingTime", SqlDbType.DateTime,
                                          Convert.ToDateTime(qlKhCPQ5T1.EditValue).Date.Add(
                                          Convert.ToDateTime(LVJh07ba54.Text).TimeOfDay), 0),
-                                         Genel.connection.SetParameter("@PatientName", SqlDbType.VarChar, YAlhr1529s.Text + " " + lVIhp5ueGt.Text, 0) }, false));
+                                         Genel.connection.SetParameter("@PatientName", SqlDbType.VarChar, YAlhr1529s.Text + " " + lVIhp5ueGt.Text, 0),
+                                         Genel.connection.SetParameter("@Id", SqlDbType.BigInt, YAlhr1529s.Tag, 0) }, false));
 
                                         // Start and end times are sent as Time values taken from
                                         // the slot's time of day, so "14:30" becomes 14:30:00.
                                         Genel.connection.TekWorth("INSERT INTO tblAppointment(Sira,HastaId,DoktorId,Tarih,Saat,Notlar,KayitId) Values (@Sira,@HastaId,@DoktorId,@Tarih,@Time,@Notlar,@KayitId)", new SqlParameter[] {
+                                            Genel.connection.SetParameter("@Sira", SqlDbType.Int, RtEhafh0iu.GetFocusedRowCellValue("SIRA"), 0),
                                             Genel.connection.SetParameter("@HastaId", SqlDbType.Int, YAlhr1529s.Tag, 0),
                                                  Genel.connection.SetParameter("@DoktorId", SqlDbType.Int, r7KvRq94sb.EditValue, 0),
                                                  Genel.connection.SetParameter("@Tarih", SqlDbType.Date,
@@ -180,7 +181,7 @@ namespace QuaroRen
                     }
                     else
                     {
-                        MessageBox.Goster("Lütfen hasta seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Goster("Lütfen doktor seçiniz.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 else

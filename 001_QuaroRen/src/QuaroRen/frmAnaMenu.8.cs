@@ -99,10 +99,11 @@ namespace QuaroRen
             k.ShowDialog();
 
             // These values are read after the dialog closes whatever the outcome, so closing it
-            // without a choice still overwrites both fields and the Tag.
+            // without a choice still overwrites the fields and the Tag.
             YAlhr1529s.Text = k.PatientFirstname;
             lVIhp5ueGt.Text = k.PatientSurname;
             YAlhr1529s.Tag = k.PatientID;
+            xy3vsKopMS.Text = k.PatientID.ToString();
         }
 
         private void barButtonItem26_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -87,20 +87,24 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// The appointments (events) of the card focused in the search list.
+        /// The appointment (event) of the card focused in the search list: the list keeps every
+        /// appointment and goes to that card's first one.
         /// </summary>
         private void GetEvntsPatientSearch()
         {
             object id = gridViewSearch.GetFocusedRowCellValue("ID");
-            tblAppointmentBindingSource.Filter = id == null ? null : "HastaId = " + Convert.ToInt32(id);
+            int at = id == null ? -1 : tblAppointmentBindingSource.Find("HastaId", Convert.ToInt32(id));
+            if (at >= 0) tblAppointmentBindingSource.Position = at;
         }
 
         /// <summary>
-        /// The appointments (events) of the patient just loaded.
+        /// The appointment (event) of the patient just loaded: the list keeps every appointment and
+        /// goes to that patient's first one.
         /// </summary>
         private void GetEvntsPatientLogic()
         {
-            tblAppointmentBindingSource.Filter = "HastaId = " + Convert.ToInt32(((DataRowView)tblCardBindingSource.CurrencyManager.Current)["ID"]);
+            int at = tblAppointmentBindingSource.Find("HastaId", Convert.ToInt32(((DataRowView)tblCardBindingSource.CurrencyManager.Current)["ID"]));
+            if (at >= 0) tblAppointmentBindingSource.Position = at;
         }
 
         /// <summary>
