@@ -768,10 +768,10 @@ namespace DevExpress.XtraEditors
             set => Value = EditHelper.IsNull(value) ? Minimum : Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value, CultureInfo.InvariantCulture)));
         }
 
-        protected override void OnValueChanged(EventArgs e)
+        // Mono's TrackBar raises ValueChanged without calling OnValueChanged.
+        public TrackBarControl()
         {
-            base.OnValueChanged(e);
-            EditValueChanged?.Invoke(this, e);
+            ValueChanged += (sender, e) => EditValueChanged?.Invoke(this, e);
         }
     }
 

@@ -43,7 +43,8 @@ namespace QuaroRen
             { "SelectTreatments", "SELECT Location, Fee FROM tblTreatmentFee ORDER BY Location" },
             { "SelectLocations", "SELECT Location FROM tblDentalLocation ORDER BY Location" },
             { "InsertNewTreatmentNew", "INSERT INTO tblHistory (CardID, ToothNumber, ToothSurface, AppointmentId, insertTime, Doctor, CommonFee, ExplanationTitle) " +
-                "VALUES (@id, @ToothNumber, @ToothSurface, @AppointmentId, @TdateTime, @Doctor, @debit, @Treatment); SELECT CAST(SCOPE_IDENTITY() AS int)" },
+                "VALUES (@id, @ToothNumber, @ToothSurface, @AppointmentId, @TdateTime, @Doctor, " +
+                "COALESCE(@debit, (SELECT TOP 1 Fee FROM tblTreatmentFee WHERE Location = @Treatment ORDER BY ID)), @Treatment); SELECT CAST(SCOPE_IDENTITY() AS int)" },
             { "SelectTreatmentbyId", "SELECT ToothNumber FROM tblHistory WHERE HistoryID = @Id" },
             { "CountPatients", "SELECT ID FROM tblCard" },
         };

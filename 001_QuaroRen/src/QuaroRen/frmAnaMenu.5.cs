@@ -102,10 +102,8 @@ namespace QuaroRen
         private void gridView4_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
         {
             {
-                if (gridView4.FocusedColumn.FieldName != "insertTime" || (gridView4.FocusedColumn.FieldName == "insertTime"))
+                if (gridView4.FocusedColumn.FieldName != "insertTime")
                 {
-                    // The condition holds for any focused column, so insertTime is always stamped
-                    // with the current time.
                     gridView4.SetRowCellValue(e.RowHandle, "insertTime", System.DateTime.Now);
                 }
                 if (gridView4.FocusedColumn.FieldName != "employeeID")
@@ -156,7 +154,7 @@ namespace QuaroRen
                 {
                     if (tblHistoryBindingSource.Count > 0 && tblHistoryBindingSource.CurrencyManager.Current != null)
                     {
-                        int Id = System.Convert.ToInt32(gridView4.GetFocusedRowCellValue("HistoryID"));
+                        int Id = System.Convert.ToInt32(gridView6.GetFocusedRowCellValue("HistoryID"));
                         // A HistoryID of 0 means there is no stored row to update, so nothing is
                         // written.
                         if (Id != 0)
@@ -164,18 +162,18 @@ namespace QuaroRen
 
                             // Commits any value still open in an editor, so the parameters read
                             // the edited value and not the old one.
-                            gridView4.CloseEditor();
+                            gridView6.CloseEditor();
                             Genel.connection.TekWorth("update tblHistory set insertTime=@insertTime,employeeID=@employeeID,ExplanationTitle=@ExplanationTitle,fixedType=@fixedType,fixedID=@fixedID,Worth=@Worth,ProcessType=@ProcessType,CommonFee=@CommonFee,Explanation=@Explanation where HistoryID=@historyID"
                             , new SqlParameter[]{	                            
-                            Genel.connection.SetParameter("@insertTime", SqlDbType.DateTime, gridView4.GetFocusedRowCellValue("insertTime"), 0),
+                            Genel.connection.SetParameter("@insertTime", SqlDbType.DateTime, gridView6.GetFocusedRowCellValue("insertTime"), 0),
                             Genel.connection.SetParameter("@employeeID", SqlDbType.NVarChar,Genel.employeeIdno, 0),
-                            Genel.connection.SetParameter("@ExplanationTitle", SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("ExplanationTitle"), 0),
-                            Genel.connection.SetParameter("@fixedType", SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("fixedType"), 0),
-                            Genel.connection.SetParameter("@fixedID", SqlDbType.BigInt, gridView4.GetFocusedRowCellValue("fixedID"), 0),
-                            Genel.connection.SetParameter("@Worth",SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("Worth"), 0),
-                            Genel.connection.SetParameter("@ProcessType",SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("ProcessType"), 0),
-                            Genel.connection.SetParameter("@CommonFee",SqlDbType.Decimal, gridView4.GetFocusedRowCellValue("CommonFee"), 0),
-                            Genel.connection.SetParameter("@Explanation",SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("Explanation"), 0),
+                            Genel.connection.SetParameter("@ExplanationTitle", SqlDbType.VarChar, gridView6.GetFocusedRowCellValue("ExplanationTitle"), 0),
+                            Genel.connection.SetParameter("@fixedType", SqlDbType.VarChar, gridView6.GetFocusedRowCellValue("fixedType"), 0),
+                            Genel.connection.SetParameter("@fixedID", SqlDbType.BigInt, gridView6.GetFocusedRowCellValue("fixedID"), 0),
+                            Genel.connection.SetParameter("@Worth",SqlDbType.VarChar, gridView6.GetFocusedRowCellValue("Worth"), 0),
+                            Genel.connection.SetParameter("@ProcessType",SqlDbType.VarChar, gridView6.GetFocusedRowCellValue("ProcessType"), 0),
+                            Genel.connection.SetParameter("@CommonFee",SqlDbType.Decimal, gridView6.GetFocusedRowCellValue("CommonFee"), 0),
+                            Genel.connection.SetParameter("@Explanation",SqlDbType.VarChar, gridView6.GetFocusedRowCellValue("Explanation"), 0),
                             Genel.connection.SetParameter("@historyID",SqlDbType.Int, Id, 0)}, false);
                             // Reloads so the grid shows what the database now holds.
                             ReloadHistory();
@@ -280,9 +278,9 @@ namespace QuaroRen
                             MessageBox.Goster("Kayıt Silinmiştir", "Silme İşlemi", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         // This refresh runs whenever the list has rows, even if nothing was
-                        // deleted. In that case cashHistoryID still holds its previous value.
+                        // deleted.
                         TableAdapterManagerCard.Fill(this.dentisDataSet.tblCard, ((object)comboBoxEdit1.EditValue).ToString());
-                        TableAdapterManagerContact.Fill(this.dentisDataSet.tblContact, (long)cashHistoryID);
+                        TableAdapterManagerContact.Fill(this.dentisDataSet.tblContact, System.Convert.ToInt64(((DataRowView)tblCardBindingSource.CurrencyManager.Current)["ID"]));
                         xtraTabControl2.SelectedTabPage = xtraTabPage3;
                         ReHaveHistory();
                         listChart = false;

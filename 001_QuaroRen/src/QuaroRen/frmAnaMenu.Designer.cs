@@ -1374,6 +1374,7 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Explanation", Caption = "Explanation", Visible = true, VisibleIndex = 10 }});
             this.FVTyungSns.Size = new System.Drawing.Size(400, 120);
             this.FVTyungSns.Name = "FVTyungSns";
+            this.FVTyungSns.DataSource = this.tblTreatmentBindingSource;
             this.FVTyungSns.MainView = this.gridViewAllTreatments;
             this.FVTyungSns.ViewCollection.Add(this.gridViewAllTreatments);
             this.gridViewAllTreatments.GridControl = this.FVTyungSns;
@@ -1419,6 +1420,7 @@ namespace QuaroRen
             this.comboBoxEdit1.Size = new System.Drawing.Size(180, 22);
             this.comboBoxEdit1.Name = "comboBoxEdit1";
             this.comboBoxEdit1.Tag = "Kart Türü";
+            this.comboBoxEdit1.EditValue = "";
             this.krTQZp6bDG.Size = new System.Drawing.Size(180, 22);
             this.krTQZp6bDG.Name = "krTQZp6bDG";
             this.krTQZp6bDG.Tag = "Doktor Seçimi";

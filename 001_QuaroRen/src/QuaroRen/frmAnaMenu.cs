@@ -116,6 +116,7 @@ namespace QuaroRen
             {
                 cmb_richReportTreatment.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
                 cmb_chartOperation.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
+                LO0Re4vqXx.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
             }
             #endregion
 
