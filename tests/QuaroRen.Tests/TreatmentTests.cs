@@ -146,5 +146,190 @@ namespace QuaroRen.Tests
                 history.CancelEdit();
             }
         }
+
+        [Fact]
+        public void ChoosingThePriceTypeOpensItsPickerAndFillsTheRow()
+        {
+            frmAnaMenu form = Window();
+            int entry = Entry(form, "Protez");
+            if (Convert.ToInt32(MainWindow.Sql("SELECT COUNT(*) FROM Branch WHERE Department = 3")) == 0)
+                MainWindow.Sql("INSERT INTO Branch (BranchName, Department) VALUES (N'Merkez Lab', 3)");
+            int card = Convert.ToInt32(MainWindow.Sql("INSERT INTO tblCard (Firstname, Surname, CardType) VALUES (N'Kurum', N'Hastası', N'Hasta Turu'); SELECT CAST(SCOPE_IDENTITY() AS int)"));
+            GridView fees = Ui.Get<GridView>(form, "gridView4");
+            try
+            {
+                Focus(form, "gridView4", entry);
+                DataGridViewRow cells = Cells(form, "gridControl4").Rows[fees.FocusedRowHandle];
+                Ui.OnDialog(picker => Ui.Get<SimpleButton>(picker, "sbtnOk").PerformClick());
+                cells.Cells["fixedType"].Value = "Laboratuar";
+                Assert.Equal(new object[] { Convert.ToInt64(MainWindow.Sql("SELECT MIN(ID) FROM Branch WHERE Department = 3")), MainWindow.Sql("SELECT MIN(BranchName) FROM Branch WHERE Department = 3") },
+                    new[] { fees.GetFocusedRowCellValue("fixedID"), fees.GetFocusedRowCellValue("Worth") });
+
+                Ui.OnDialog(picker => Ui.Get<SimpleButton>(picker, "sbtnOk").PerformClick());
+                cells.Cells["fixedType"].Value = "Hasta Turu";
+                Assert.Equal(new object[] { (long)card, "Kurum Hastası", "Hasta Turu" },
+                    new[] { fees.GetFocusedRowCellValue("fixedID"), fees.GetFocusedRowCellValue("Worth"), fees.GetFocusedRowCellValue("ProcessType") });
+                Assert.False(fees.Columns["ProcessType"].OptionsColumn.AllowEdit);
+
+                // A plain type has no linked record and keeps the worth.
+                cells.Cells["fixedType"].Value = "Normal";
+                Assert.Equal(new object[] { 0L, "Kurum Hastası" }, new[] { fees.GetFocusedRowCellValue("fixedID"), fees.GetFocusedRowCellValue("Worth") });
+            }
+            finally
+            {
+                MainWindow.Sql("DELETE FROM tblCard WHERE ID = " + card);
+                fees.Columns["ProcessType"].OptionsColumn.AllowEdit = true;
+            }
+        }
+
+        [Fact]
+        public void AnEditedHistoryRowIsWrittenUnlessTheHistoryIsLocked()
+        {
+            frmAnaMenu form = Window();
+            int first = Entry(form, "Kontrol");
+            int entry = Entry(form, "Kontrol");
+            DataGridView cells = Cells(form, "gridControl6");
+            GridView view = Ui.Get<GridView>(form, "gridView6");
+            BarCheckItem locked = Ui.Get<BarCheckItem>(form, "barButtonItem103");
+            try
+            {
+                foreach (bool locking in new[] { true, false })
+                {
+                    locked.Checked = locking;
+                    Focus(form, "gridView6", entry);
+                    DataGridViewRow row = cells.Rows[view.FocusedRowHandle];
+                    cells.CurrentCell = row.Cells["Explanation"];
+                    row.Cells["Explanation"].Value = locking ? "Kilitli" : "Dolgu yenilendi";
+                    row.Cells["CommonFee"].Value = 650m;
+                    Focus(form, "gridView6", first);
+                    cells.CurrentCell = cells.Rows[view.FocusedRowHandle].Cells["Explanation"];
+                    Assert.Equal(locking ? null : "Dolgu yenilendi|" + Genel.employeeIdno, MainWindow.Sql("SELECT Explanation + '|' + employeeID FROM tblHistory WHERE HistoryID = " + entry) as string);
+                    Assert.Equal(locking ? 100m : 650m, Convert.ToDecimal(MainWindow.Sql("SELECT CommonFee FROM tblHistory WHERE HistoryID = " + entry)));
+                }
+            }
+            finally
+            {
+                locked.Checked = false;
+            }
+        }
+
+        [Fact]
+        public void TheDeleteKeyDeletesAHistoryEntryAfterYes()
+        {
+            frmAnaMenu form = Window();
+            int entry = Entry(form, "Çekim");
+            Focus(form, "gridView3", entry);
+            Ui.Get<TextEdit>(form, "searchTbCardNo2").EditValue = Ali().ToString();
+            GridControl grid = Ui.Get<GridControl>(form, "historyGridControl");
+            Ui.Answer(DialogResult.No);
+            Ui.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(1, MainWindow.Sql("SELECT COUNT(*) FROM tblHistory WHERE HistoryID = " + entry));
+            int before = Ui.Messages.Count;
+            Ui.Answer(DialogResult.Yes);
+            Ui.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(0, MainWindow.Sql("SELECT COUNT(*) FROM tblHistory WHERE HistoryID = " + entry));
+            Assert.Equal("Yapılan İşlem: Kayıt Silinmiştir", Ui.NextMessage(before + 1));
+        }
+
+        [Fact]
+        public void TheRefreshButtonReloadsTheHistory()
+        {
+            frmAnaMenu form = Window();
+            object entry = MainWindow.Sql("INSERT INTO tblHistory (CardID, ExplanationTitle) VALUES (" + Ali() + ", N'Muayene'); SELECT CAST(SCOPE_IDENTITY() AS int)");
+            Assert.DoesNotContain(History(form).Rows.Cast<DataRow>(), r => r["HistoryID"].Equals(entry));
+            Ui.Get<SimpleButton>(form, "btnRefreshHistory").PerformClick();
+            Assert.Contains(History(form).Rows.Cast<DataRow>(), r => r["HistoryID"].Equals(entry));
+        }
+
+        [Fact]
+        public void DeletingAnEntrysRecordsEmptiesTheSevenTablesAndReloadsCardsAndContacts()
+        {
+            frmAnaMenu form = Window();
+            int other = Entry(form, "Köprü");
+            int entry = Entry(form, "Köprü");
+            string[] tables = { "tblOrthonodentic", "tblPeridontalInformations", "tblProsthesis", "tblProthesisDebit", "tblXrays", "tblProphylaxis" };
+            foreach (string table in tables)
+                MainWindow.Sql("INSERT INTO " + table + " (HistoryID) VALUES (" + entry + "), (" + other + ")");
+            MainWindow.Sql("INSERT INTO tblCash (CashID, HistoryID, transAmount) VALUES (1, " + entry + ", 100), (1, " + other + ", 50)");
+            MainWindow.Sql("INSERT INTO tblContact (CustomerID, ContactName) VALUES (" + Ali() + ", N'Veli Demir')");
+            decimal credit = Convert.ToDecimal(MainWindow.Sql("SELECT SUM(k.transAmount) FROM tblCash k JOIN tblHistory h ON h.HistoryID = k.HistoryID WHERE h.CardID = " + Ali()));
+            Focus(form, "gridView6", entry);
+            Ui.Answer(DialogResult.Yes);
+            Ui.Get<BarButtonItem>(form, "btnCashDelete").PerformClick();
+
+            foreach (string table in tables.Concat(new[] { "tblCash" }))
+            {
+                Assert.Equal(0, MainWindow.Sql("SELECT COUNT(*) FROM " + table + " WHERE HistoryID = " + entry));
+                Assert.Equal(1, MainWindow.Sql("SELECT COUNT(*) FROM " + table + " WHERE HistoryID = " + other));
+            }
+            DentisDataSet data = Ui.Get<DentisDataSet>(form, "dentisDataSet");
+            Assert.Equal(credit - 100, data.tblCard.Rows.Cast<DataRow>().Where(r => r["ID"].Equals(Ali())).Select(r => Convert.ToDecimal(r["credit"])).Single());
+            Assert.Contains(data.tblContact.Rows.Cast<DataRow>(), r => r["ContactName"].Equals("Veli Demir"));
+            Assert.All(data.tblContact.Rows.Cast<DataRow>(), r => Assert.Equal(Ali(), r["CustomerID"]));
+        }
+
+        [Fact]
+        public void ThePeriodontalRowOpensItsHistoryRecord()
+        {
+            frmAnaMenu form = Window();
+            int entry = Entry(form, "Periodontal");
+            Focus(form, "gridViewPeridontal", entry);
+            BarCheckItem open = Ui.Get<BarCheckItem>(form, "barCheckItem1");
+            try
+            {
+                Ui.Get<BarButtonItem>(form, "barButtonItem109").PerformClick();
+                Assert.Equal(entry, Ui.Get<TextEdit>(form, "txtHistoryID").EditValue);
+                Assert.Same(Ui.Get<XtraTabPage>(form, "xtraTabPage12"), Ui.Get<XtraTabControl>(form, "xtraTabControl5").SelectedTabPage);
+                Assert.True(open.Checked);
+            }
+            finally
+            {
+                open.Checked = false;
+            }
+        }
+
+        [Fact]
+        public void DefinitionsAddedFromTheRibbonAreUsedByTheMainWindow()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            Ui.OnDialog(fixeds =>
+            {
+                Ui.Get<ComboBoxEdit>(fixeds, "cboKategori").EditValue = "Akreditelik";
+                Ui.Get<TextEdit>(fixeds, "txtEqualizedName").Text = "SGK";
+                Ui.Get<SimpleButton>(fixeds, "sbtnSave").PerformClick();
+                fixeds.Close();
+            });
+            Ui.Get<BarButtonItem>(form, "iFixeds").PerformClick();
+            Ui.OnDialog(fees =>
+            {
+                Ui.Get<TextEdit>(fees, "txtLocation").Text = "Kanal Tedavisi";
+                Ui.Get<SpinEdit>(fees, "spnFee").EditValue = 1200m;
+                Ui.Get<SimpleButton>(fees, "btnSave").PerformClick();
+                fees.Close();
+            });
+            Ui.Get<BarButtonItem>(form, "btnTreatmentFee").PerformClick();
+            Ui.OnDialog(labels =>
+            {
+                Ui.Get<TextEdit>(labels, "txtTerm").Text = "Ödendi";
+                Ui.Get<ColorEdit>(labels, "clrColor").Color = Color.Green;
+                Ui.Get<SimpleButton>(labels, "btnSave").PerformClick();
+                labels.Close();
+            });
+            Ui.Get<BarButtonItem>(form, "iLabels").PerformClick();
+
+            using (frmAnaMenu again = MainWindow.Open(true))
+            {
+                AppointmentLabel label = Ui.Get<SchedulerStorage>(again, "schedulerStorage1").Appointments.Labels[Convert.ToInt32(MainWindow.Sql("SELECT Id FROM tblTerms WHERE Term = N'Ödendi'"))];
+                Assert.Equal("Ödendi", label.DisplayName);
+                Assert.Equal(Color.Green.ToArgb(), label.Color.ToArgb());
+                Assert.Contains("Kanal Tedavisi", Ui.Get<ComboBoxEdit>(again, "LO0Re4vqXx").Properties.Items.Cast<object>());
+
+                int entry = Entry(again, "Muayene");
+                Focus(again, "gridView4", entry);
+                Ui.OnDialog(picker => Ui.Get<SimpleButton>(picker, "sbtnOk").PerformClick());
+                Cells(again, "gridControl4").Rows[Ui.Get<GridView>(again, "gridView4").FocusedRowHandle].Cells["fixedType"].Value = "Akreditelik";
+                Assert.Equal("SGK", Ui.Get<GridView>(again, "gridView4").GetFocusedRowCellValue("Worth"));
+            }
+        }
     }
 }
