@@ -40,6 +40,11 @@ namespace QuaroRen.Tests
             XtraTabControl pages = Ui.Get<XtraTabControl>(form, "xtraTabControl1");
             pages.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
             pages.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
+            Ui.Get<XtraTabControl>(form, "xtraTabControl2").SelectedTabPage = Ui.Get<XtraTabPage>(form, "xtraTabPage3");
+            // Other tests add cards; Ali is picked in the list and loaded as the page loads a patient.
+            GridView patients = Ui.Get<GridView>(form, "gridView1");
+            patients.FocusedRowHandle = Enumerable.Range(0, patients.RowCount).First(r => Convert.ToInt32(patients.GetRowCellValue(r, "ID")) == Ali());
+            Ui.Call(form, "LoadSelectedPatient");
             return form;
         }
 
@@ -83,7 +88,9 @@ namespace QuaroRen.Tests
                 DataTable saved = new DataTable();
                 Genel.connection.dtVeriDoldur(saved, "SELECT TOP 1 HistoryID, CardID, ToothNumber, ToothSurface, AppointmentId, Doctor, CommonFee FROM tblHistory WHERE ExplanationTitle = N'Dolgu' ORDER BY HistoryID DESC");
                 DataRow row = saved.Rows[0];
-                Assert.Equal(new object[] { Ali(), 17, 2, Scalar("SELECT ID FROM tblAppointment WHERE HastaId = @p0", Ali()), "1", 500m },
+                DataRowView appointment = (DataRowView)Ui.Get<BindingSource>(form, "tblAppointmentBindingSource").Current;
+                Assert.Equal(Ali(), appointment["HastaId"]);
+                Assert.Equal(new object[] { Ali(), 17, 2, appointment["ID"], "1", 500m },
                     new[] { row["CardID"], row["ToothNumber"], row["ToothSurface"], row["AppointmentId"], row["Doctor"], Convert.ToDecimal(row["CommonFee"]) });
                 Assert.Contains(History(form).Rows.Cast<DataRow>(), r => r["HistoryID"].Equals(row["HistoryID"]));
                 Assert.Equal("17", chart.SelectedToothCerceve);
