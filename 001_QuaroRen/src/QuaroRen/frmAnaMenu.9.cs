@@ -43,8 +43,10 @@ namespace QuaroRen
             picture.Format += PictureFormat;
         }
 
-        // Called by handlers whose purpose rests on hidden strings; nothing in the program says
-        // what they do, so they have no body.
+        // Called but written nowhere, and no readable method matches their use, so they have no
+        // body: H9Z75yvI8W and N2Z7LdkJFr are called only behind hidden checks (EditToggle_ItemClick,
+        // timer1_Tick); el6AohR390 and F9bADGXfZg only from panel1_MouseUp and Cvl7jt9sglClick,
+        // whose controls the field file does not declare and whose purpose nothing tells.
         partial void el6AohR390();
         partial void F9bADGXfZg();
         partial void N2Z7LdkJFr();
