@@ -572,7 +572,8 @@ namespace QuaroRen
             {
                 TableName = "tblContact";
                 AddColumn(this, "ID", typeof(int), true);
-                AddColumn(this, "CustomerID", typeof(int));
+                // A new contact row is not yet tied to a card; saving the card gives it the card's ID.
+                AddColumn(this, "CustomerID", typeof(int)).DefaultValue = -1;
                 AddColumn(this, "ContactName", typeof(string));
                 AddColumn(this, "Phone", typeof(string));
                 AddColumn(this, "Mobile", typeof(string));

@@ -9,9 +9,8 @@ namespace QuaroRen {
         /// Tüm sekme değişiklerini burada kontrol ediyorum.
         /// </summary>
         private void xtrTabControl_MainSelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e) {
-            // Selecting the customer tree results page leaves the ribbon and buttons as they are,
-            // and fNuller is not called.
-            if (xtrTabControl_Main.SelectedTabPage != xpgCustomerTreeResults) {
+            // With no page selected, the ribbon and buttons stay as they are.
+            if (xtrTabControl_Main.SelectedTabPage != null) {
                 if (xtrTabControl_Main.SelectedTabPage == xpgCustomerTreeResults) {
                     ribbonControl.SelectedPage = rbnPgManageSideEffects;
                 }
@@ -141,7 +140,7 @@ namespace QuaroRen {
 
                                             QuaroRen.Genel.connection.TekWorth("UPDATE tblCustomer SET AdSoyad = @AdSoyad WHERE ID = @ID",
                                             new System.Data.SqlClient.SqlParameter[] {
-                                                    QuaroRen.Genel.connection.SetParameter("AdSoyad", System.Data.SqlDbType.VarChar, curRow["FirstName"] + " " + curRow["LastName"],0),
+                                                    QuaroRen.Genel.connection.SetParameter("AdSoyad", System.Data.SqlDbType.VarChar, curRow["FirstName"] + " " + curRow["Surname"],0),
                                                     QuaroRen.Genel.connection.SetParameter("ID", System.Data.SqlDbType.BigInt, currentCustNo,0)
                                             },false);
 

@@ -87,10 +87,13 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// The appointments (events) of the card focused in the search list.
+        /// Searching by card number focuses that card in the search list; the appointments (events)
+        /// shown are the focused card's.
         /// </summary>
         private void GetEvntsPatientSearch()
         {
+            if (rb_CardNo.Checked)
+                tblCardSearchBindingSource.Position = tblCardSearchBindingSource.Find("ID", Convert.ToInt32(spn_CardNo.EditValue));
             object id = gridViewSearch.GetFocusedRowCellValue("ID");
             tblAppointmentBindingSource.Filter = id == null ? null : "HastaId = " + Convert.ToInt32(id);
         }
