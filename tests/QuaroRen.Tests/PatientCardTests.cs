@@ -111,5 +111,205 @@ namespace QuaroRen.Tests
                 Assert.Equal("Yeni Kaydet", Ui.Get<BarItem>(form, "bar_btn_Save").Caption);
             }
         }
+
+        [Fact]
+        public void NewWithNoDoctorOffersTheDoctorWindowFirst()
+        {
+            using (frmAnaMenu form = MainWindow.Open(true))
+            {
+                DataTable doctors = new DataTable();
+                Genel.connection.dtVeriDoldur(doctors, "SELECT * FROM tblDoctor");
+                MainWindow.Sql("DELETE FROM tblDoctor");
+                try
+                {
+                    int before = Ui.Messages.Count;
+                    bool offered = false;
+                    Ui.Answer(DialogResult.Yes);
+                    Ui.OnDialog(dialog =>
+                    {
+                        offered = dialog is frmDoctor;
+                        dialog.Close();
+                    });
+                    Click(form, "bar_btn_DeleteCustomer");
+                    Assert.Equal("Bilgilendirme: Herhangi bir doktor kaydı bulunamadı. Doktor eklemek ister misiniz?", Ui.NextMessage(before));
+                    Assert.True(offered);
+                    // No doctor was added there, so no new card is started.
+                    Assert.False(Card(form).IsNew);
+                    Assert.Equal("Kaydet", Ui.Get<BarItem>(form, "bar_btn_Save").Caption);
+                }
+                finally
+                {
+                    DataRow doctor = doctors.Rows[0];
+                    string[] columns = doctors.Columns.Cast<DataColumn>().Where(c => doctor[c] != DBNull.Value).Select(c => c.ColumnName).ToArray();
+                    Genel.connection.TekWorth("SET IDENTITY_INSERT tblDoctor ON; INSERT INTO tblDoctor (" + string.Join(", ", columns) + ") VALUES (" +
+                        string.Join(", ", columns.Select(c => "@" + c)) + "); SET IDENTITY_INSERT tblDoctor OFF",
+                        columns.Select(c => new System.Data.SqlClient.SqlParameter("@" + c, doctor[c])).ToArray());
+                }
+            }
+        }
+
+        [Fact]
+        public void AnOpenedCardShowsItsListsAndEditsAreWrittenBack()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            object ali = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Ali'");
+            MainWindow.Sql("INSERT INTO tblContact (CustomerID, ContactName, Phone) VALUES (" + ali + ", N'Ayşe Demir', N'5550001122')");
+            MainWindow.Sql("INSERT INTO tblAnamnesis (CardID, RecordDate, Question, Answer) VALUES (" + ali + ", GETDATE(), N'Şeker hastalığı?', N'Hayır')");
+            MainWindow.Sql("INSERT INTO tblAnamnesisUsedMedicine (CardID, RecordDate, Medicine, Dose) VALUES (" + ali + ", GETDATE(), N'Aspirin', N'100 mg')");
+            MainWindow.Sql("INSERT INTO tblAbamnezAllergy (CardID, RecordDate, Allergy, Reaction) VALUES (" + ali + ", GETDATE(), N'Penisilin', N'Kızarıklık')");
+            MainWindow.Sql("INSERT INTO tblAnamnesisDiger (CardID, RecordDate, Description) VALUES (" + ali + ", GETDATE(), N'Diş gıcırdatma')");
+            try
+            {
+                // The patient list loads the first card's lists (Ali).
+                XtraTabControl main = Ui.Get<XtraTabControl>(form, "xtraTabControl1");
+                main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
+                main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
+                ShowCardPage(form);
+                Assert.Same(Ui.Get<RibbonPage>(form, "rbnPgManageSideEffects"), Ui.Get<RibbonControl>(form, "ribbonControl").SelectedPage);
+                Click(form, "bar_btnOpenCustomer");
+                Assert.Same(Ui.Get<XtraTabPage>(form, "xtrPgPreview"), Ui.Get<XtraTabControl>(form, "xtrTabControl_Operation").SelectedTabPage);
+                Assert.Equal("Ali", Ui.Get<TextEdit>(form, "firstNameEdit").Text);
+                GridView contacts = Ui.Get<GridView>(form, "grdVwContactList");
+                Assert.Equal("Ayşe Demir", contacts.GetRowCellValue(0, "ContactName"));
+                Assert.Equal("Hayır", Ui.Get<GridView>(form, "gridViewAnamnesis").GetRowCellValue(0, "Answer"));
+
+                // With a card focused the detail pages may be changed.
+                XtraTabControl details = Ui.Get<XtraTabControl>(form, "xtraTabControl2");
+                details.SelectedTabPage = Ui.Get<XtraTabPage>(form, "xtraTabPageAnamnesis");
+                Assert.Same(Ui.Get<XtraTabPage>(form, "xtraTabPageAnamnesis"), details.SelectedTabPage);
+
+                Edit(form, "gridViewUsedMedicine", "UsedMedicineRowUpdated", "Dose", "200 mg");
+                Edit(form, "gridViewAllergy", "AllergyRowUpdated", "Reaction", "Ödem");
+                Edit(form, "gridViewOtherAnamnesis", "OtherAnamnesisRowUpdated", "Description", "Gece plağı");
+                Assert.Equal("200 mg|Ödem|Gece plağı", MainWindow.Sql("SELECT (SELECT Dose FROM tblAnamnesisUsedMedicine) + '|' + " +
+                    "(SELECT Reaction FROM tblAbamnezAllergy) + '|' + (SELECT Description FROM tblAnamnesisDiger)"));
+
+                FocusCard(form, "Ali");
+                Edit(form, "gridView_CostList", "gridView_CostList_RowClick", "Surname", "Demirci");
+                Assert.Equal("Demirci", MainWindow.Sql("SELECT Surname FROM tblCard WHERE ID = " + ali));
+                Edit(form, "gridView_CostList", "gridView_CostList_RowClick", "Surname", "Demir");
+            }
+            finally
+            {
+                MainWindow.Sql("DELETE FROM tblContact WHERE CustomerID = " + ali);
+                foreach (string table in new[] { "tblAnamnesis", "tblAnamnesisUsedMedicine", "tblAbamnezAllergy", "tblAnamnesisDiger" })
+                    MainWindow.Sql("DELETE FROM " + table);
+            }
+        }
+
+        /// <summary>
+        /// Edits the focused row of a grid as a user does, and raises the RowUpdated handler the
+        /// designer wires to it.
+        /// </summary>
+        static void Edit(frmAnaMenu form, string grid, string handler, string field, string value)
+        {
+            GridView view = Ui.Get<GridView>(form, grid);
+            view.SetFocusedRowCellValue(field, value);
+            ((DataRowView)view.GetRow(view.FocusedRowHandle)).EndEdit();
+            Ui.Call(form, handler, view, new DevExpress.XtraGrid.Views.Base.RowObjectEventArgs(view.FocusedRowHandle, view.GetRow(view.FocusedRowHandle)));
+        }
+
+        [Fact]
+        public void ThePhotoTakenByClickingTheCardPictureIsStoredAndShownAgain()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            FocusCard(form, "Ali");
+            Genel.PhotoCamera = "Desk camera";
+            Ui.OnDialog(dialog =>
+            {
+                Kamera kamera = (Kamera)dialog;
+                Ui.WaitFor(() => kamera.BMP != null);
+                Ui.Get<Button>(kamera, "buttonCapture").PerformClick();
+            });
+            PictureEdit photo = Ui.Get<PictureEdit>(form, "kartImg");
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(photo, new object[] { EventArgs.Empty });
+            Assert.Equal(new Size(320, 240), photo.Image.Size);
+            form.ValidateChildren(ValidationConstraints.None);
+            ShowCardPage(form);
+            Click(form, "bar_btn_Save");
+            try
+            {
+                using (Image stored = Fonksiyonlar.ByteToPicture((byte[])MainWindow.Sql("SELECT Picture FROM tblCard WHERE Firstname = N'Ali'")))
+                    Assert.Equal(new Size(320, 240), stored.Size);
+                photo.Image = null;
+                XtraTabControl main = Ui.Get<XtraTabControl>(form, "xtraTabControl1");
+                main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
+                main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
+                FocusCard(form, "Ali");
+                Assert.Equal(new Size(320, 240), photo.Image.Size);
+            }
+            finally
+            {
+                MainWindow.Sql("UPDATE tblCard SET Picture = NULL");
+            }
+        }
+
+        [Fact]
+        public void TheSearchPageListsTheCardsAndFindsTheCurrentCardByItsNumber()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            XtraTabControl main = Ui.Get<XtraTabControl>(form, "xtraTabControl1");
+            main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
+            FocusCard(form, "Zeynep");
+            main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
+            GridView search = Ui.Get<GridView>(form, "gridViewSearch");
+            Assert.Equal(2, search.RowCount);
+            Assert.Equal("Zeynep", search.GetFocusedRowCellValue("Firstname"));
+            main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
+        }
+
+        [Fact]
+        public void TheCardPickerFillsTheNameSurnameAndCardNumber()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            Ui.OnDialog(dialog =>
+            {
+                DataGridView cards = Ui.Get<DataGridView>(dialog, "gridCards");
+                cards.CurrentCell = cards.Rows[1].Cells[0];
+                Ui.Get<SimpleButton>(dialog, "sbtnOk").PerformClick();
+            });
+            Ui.Call(form, "btnCurrentPatient_Click", Ui.Get<SimpleButton>(form, "btnCurrentPatient"), EventArgs.Empty);
+            Assert.Equal("Zeynep|Yıldız", Ui.Get<TextEdit>(form, "txtCmbPatient").Text + "|" + Ui.Get<TextEdit>(form, "txtCmbPatientSurnname").Text);
+            Assert.Equal(MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Zeynep'").ToString(), Ui.Get<TextEdit>(form, "txtDoctorID").Text);
+        }
+
+        [Fact]
+        public void ThePatientListIsPrintedWithItsHeaderAndCountAndExportedToExcel()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            Genel.companyCode = "Gülüş";
+            try
+            {
+                Click(form, "iWriteGridviewPrint");
+            }
+            finally
+            {
+                Genel.companyCode = "";
+            }
+            foreach (Form preview in Application.OpenForms.Cast<Form>().Where(f => f is PagePreviewForm || f is PrintPreviewDialog).ToList())
+                preview.Close();
+            var texts = Ui.Get<PrintableComponentLink>(form, "printableLink_PatientRecord").Pages.SelectMany(p => p.Texts).ToList();
+            Assert.Equal("Gülüş Hasta Listesi", texts.First());
+            Assert.Equal("Toplam Kayıtlı Hasta Sayısı : 2", texts.Last());
+            Assert.Contains("Zeynep", texts);
+
+            string file = Path.Combine(Path.GetTempPath(), "patients-" + Guid.NewGuid().ToString("N") + ".xls");
+            Ui.PickFile(file);
+            Click(form, "locLinkRprExcell");
+            string sheet = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.Contains("<td>Ali</td>", sheet);
+            Assert.Contains("<td>Zeynep</td>", sheet);
+        }
+
+        [Fact]
+        public void DefaultLayoutPutsThePatientGridBack()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            GridView patients = Ui.Get<GridView>(form, "gridView1");
+            patients.Columns["Surname"].Visible = false;
+            Click(form, "DosyayaKaydetLooknfeel");
+            Assert.True(patients.Columns["Surname"].Visible);
+        }
     }
 }
