@@ -224,8 +224,9 @@ namespace QuaroRen.Tests
             PictureEdit photo = Ui.Get<PictureEdit>(form, "kartImg");
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(photo, new object[] { EventArgs.Empty });
             Assert.Equal(new Size(320, 240), photo.Image.Size);
-            form.ValidateChildren(ValidationConstraints.None);
             ShowCardPage(form);
+            Ui.Get<MemoEdit>(form, "memoEdit_Description").Text = "Fotoğraf çekildi";
+            form.ValidateChildren(ValidationConstraints.None);
             Click(form, "bar_btn_Save");
             try
             {
@@ -240,7 +241,7 @@ namespace QuaroRen.Tests
             }
             finally
             {
-                MainWindow.Sql("UPDATE tblCard SET Picture = NULL");
+                MainWindow.Sql("UPDATE tblCard SET Picture = NULL, SpecialNote = NULL");
             }
         }
 
