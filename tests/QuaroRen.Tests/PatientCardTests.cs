@@ -212,8 +212,11 @@ namespace QuaroRen.Tests
         [Fact]
         public void ThePhotoTakenByClickingTheCardPictureIsStoredAndShownAgain()
         {
-            frmAnaMenu form = MainWindow.Form;
+            frmAnaMenu form = MainWindow.Open(true);
             FocusCard(form, "Ali");
+            ShowCardPage(form);
+            Ui.Get<MemoEdit>(form, "memoEdit_Description").Text = "Fotoğraf çekildi";
+            form.ValidateChildren(ValidationConstraints.None);
             Genel.PhotoCamera = "Desk camera";
             Ui.OnDialog(dialog =>
             {
@@ -224,8 +227,6 @@ namespace QuaroRen.Tests
             PictureEdit photo = Ui.Get<PictureEdit>(form, "kartImg");
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(photo, new object[] { EventArgs.Empty });
             Assert.Equal(new Size(320, 240), photo.Image.Size);
-            ShowCardPage(form);
-            Ui.Get<MemoEdit>(form, "memoEdit_Description").Text = "Fotoğraf çekildi";
             form.ValidateChildren(ValidationConstraints.None);
             Click(form, "bar_btn_Save");
             try
@@ -242,6 +243,7 @@ namespace QuaroRen.Tests
             finally
             {
                 MainWindow.Sql("UPDATE tblCard SET Picture = NULL, SpecialNote = NULL");
+                form.Dispose();
             }
         }
 
