@@ -89,11 +89,13 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// The appointment (event) of the card focused in the search list: the list keeps every
-        /// appointment and goes to that card's first one.
+        /// Searching by card number focuses that card in the search list; the appointment list keeps
+        /// every appointment and goes to the focused card's first one.
         /// </summary>
         private void GetEvntsPatientSearch()
         {
+            if (rb_CardNo.Checked)
+                tblCardSearchBindingSource.Position = tblCardSearchBindingSource.Find("ID", Convert.ToInt32(spn_CardNo.EditValue));
             object id = gridViewSearch.GetFocusedRowCellValue("ID");
             int at = id == null ? -1 : tblAppointmentBindingSource.Find("HastaId", Convert.ToInt32(id));
             if (at >= 0) tblAppointmentBindingSource.Position = at;
