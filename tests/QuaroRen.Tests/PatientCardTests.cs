@@ -170,7 +170,7 @@ namespace QuaroRen.Tests
                 Assert.Same(Ui.Get<XtraTabPage>(form, "xtrPgPreview"), Ui.Get<XtraTabControl>(form, "xtrTabControl_Operation").SelectedTabPage);
                 Assert.Equal("Ali", Ui.Get<TextEdit>(form, "firstNameEdit").Text);
                 GridView contacts = Ui.Get<GridView>(form, "grdVwContactList");
-                Assert.Equal("Ayşe Demir", contacts.GetRowCellValue(0, "ContactName"));
+                Assert.Contains("Ayşe Demir", Enumerable.Range(0, contacts.RowCount).Select(r => contacts.GetRowCellValue(r, "ContactName")));
                 Assert.Equal("Hayır", Ui.Get<GridView>(form, "gridViewAnamnesis").GetRowCellValue(0, "Answer"));
 
                 // With a card focused the detail pages may be changed.

@@ -37,11 +37,12 @@ namespace QuaroRen.Tests
             frmAnaMenu form = MainWindow.Form;
             if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblAppointment WHERE HastaId = @p0 AND Tarih = @p1", Ali(), DateTime.Today)) == 0)
                 Scalar("INSERT INTO tblAppointment (Sira, HastaId, DoktorId, Tarih, Saat) VALUES (1, @p0, 1, @p1, N'10:00')", Ali(), DateTime.Today);
+            Ui.Get<XtraTabControl>(form, "xtrTabControl_Main").SelectedTabPage = Ui.Get<XtraTabPage>(form, "xpgDashboard");
             XtraTabControl pages = Ui.Get<XtraTabControl>(form, "xtraTabControl1");
             pages.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
             pages.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
             Ui.Get<XtraTabControl>(form, "xtraTabControl2").SelectedTabPage = Ui.Get<XtraTabPage>(form, "xtraTabPage3");
-            // Other tests add cards; Ali is picked in the list and loaded as the page loads a patient.
+            // Other tests add cards and change pages; Ali is picked in the list and loaded as the page loads a patient.
             GridView patients = Ui.Get<GridView>(form, "gridView1");
             patients.FocusedRowHandle = Enumerable.Range(0, patients.RowCount).First(r => Convert.ToInt32(patients.GetRowCellValue(r, "ID")) == Ali());
             Ui.Call(form, "LoadSelectedPatient");
