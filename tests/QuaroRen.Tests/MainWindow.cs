@@ -14,7 +14,7 @@ namespace QuaroRen.Tests
         static frmAnaMenu form;
 
         /// <summary>
-        /// The shared window, with the connection and settings pointed back at its database.
+        /// The shared window, with the connection, the settings and the logged-in user set back to its own.
         /// </summary>
         public static frmAnaMenu Form
         {
@@ -48,7 +48,6 @@ namespace QuaroRen.Tests
                 Sql("INSERT INTO tblDentalLocation (Location) VALUES (N'Üst Çene')");
             }
             Use();
-            Genel.UserCode = "admin";
             Ui.Answer();
             frmAnaMenu window = new frmAnaMenu(trial);
             window.Show();
@@ -58,6 +57,7 @@ namespace QuaroRen.Tests
 
         static void Use()
         {
+            Genel.UserCode = "admin";
             SettingsSave.ProgramAdi = programName;
             Genel.connection = DBCONNECT.Bagla();
             Genel.connection.Open();
