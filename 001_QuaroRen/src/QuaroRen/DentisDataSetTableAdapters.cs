@@ -240,12 +240,10 @@ namespace QuaroRen.DentisDataSetTableAdapters
         public int Fill(DentisDataSet.tblCardDataTable dataTable, string area)
         {
             return Fill(dataTable,
-                "SELECT c.ID, " + string.Join(", ", Columns.Select(col => "c." + col)) + ", d.STR_DoctorName AS PDoctor, " +
+                "SELECT x.*, x.debit - x.credit AS balance FROM (SELECT c.ID, " + string.Join(", ", Columns.Select(col => "c." + col)) + ", d.STR_DoctorName AS PDoctor, " +
                 "COALESCE((SELECT SUM(h.CommonFee) FROM tblHistory h WHERE h.CardID = c.ID), 0) AS debit, " +
-                "COALESCE((SELECT SUM(k.transAmount) FROM tblCash k JOIN tblHistory h ON h.HistoryID = k.HistoryID WHERE h.CardID = c.ID), 0) AS credit, " +
-                "COALESCE((SELECT SUM(h.CommonFee) FROM tblHistory h WHERE h.CardID = c.ID), 0) - " +
-                "COALESCE((SELECT SUM(k.transAmount) FROM tblCash k JOIN tblHistory h ON h.HistoryID = k.HistoryID WHERE h.CardID = c.ID), 0) AS balance " +
-                "FROM tblCard c LEFT JOIN tblDoctor d ON d.INT_DoctorID = c.Doctor WHERE @Area = '' OR c.CardType = @Area ORDER BY c.Firstname, c.Surname",
+                "COALESCE((SELECT SUM(k.transAmount) FROM tblCash k JOIN tblHistory h ON h.HistoryID = k.HistoryID WHERE h.CardID = c.ID), 0) AS credit " +
+                "FROM tblCard c LEFT JOIN tblDoctor d ON d.INT_DoctorID = c.Doctor WHERE @Area = '' OR c.CardType = @Area) x ORDER BY x.Firstname, x.Surname",
                 new SqlParameter("@Area", SqlDbType.NVarChar, 50) { Value = area ?? "" });
         }
 
