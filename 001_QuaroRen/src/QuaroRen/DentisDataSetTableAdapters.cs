@@ -275,7 +275,7 @@ namespace QuaroRen.DentisDataSetTableAdapters
     /// What the four anamnesis lists share: a card's rows, and only today's unless the setting
     /// asks for those of past appointments too ("1").
     /// </summary>
-    public class AnamnesisTableAdapter : TableAdapterBase
+    public class AnamnesisTableAdapter<TTable> : TableAdapterBase where TTable : DataTable
     {
         private readonly string table;
         private readonly string[] columns;
@@ -286,7 +286,7 @@ namespace QuaroRen.DentisDataSetTableAdapters
             this.columns = new[] { "CardID", "RecordDate" }.Concat(columns).ToArray();
         }
 
-        protected int Fill(DataTable dataTable, string askFromPastAppointment, int cardId)
+        public int Fill(TTable dataTable, string askFromPastAppointment, int cardId)
         {
             return Fill(dataTable,
                 "SELECT ID, " + string.Join(", ", columns) + " FROM " + table + " WHERE CardID = @CardID AND (@Past = '1' OR RecordDate >= @Today) ORDER BY ID",
@@ -295,72 +295,37 @@ namespace QuaroRen.DentisDataSetTableAdapters
                 new SqlParameter("@Today", SqlDbType.DateTime) { Value = DateTime.Today });
         }
 
-        protected int Update(DataTable dataTable)
+        public int Update(TTable dataTable)
         {
             return Update(dataTable, table, columns);
         }
     }
 
-    public class tblAnamnesisTableAdapter : AnamnesisTableAdapter
+    public class tblAnamnesisTableAdapter : AnamnesisTableAdapter<DentisDataSet.tblAnamnesisDataTable>
     {
         public tblAnamnesisTableAdapter() : base("tblAnamnesis", "Question", "Answer")
         {
         }
-
-        public int Fill(DentisDataSet.tblAnamnesisDataTable dataTable, string askFromPastAppointment, int cardId)
-        {
-            return base.Fill(dataTable, askFromPastAppointment, cardId);
-        }
     }
 
-    public class tblAnamnesisUsedMedicineTableAdapter : AnamnesisTableAdapter
+    public class tblAnamnesisUsedMedicineTableAdapter : AnamnesisTableAdapter<DentisDataSet.tblAnamnesisUsedMedicineDataTable>
     {
         public tblAnamnesisUsedMedicineTableAdapter() : base("tblAnamnesisUsedMedicine", "Medicine", "Dose")
         {
         }
-
-        public int Fill(DentisDataSet.tblAnamnesisUsedMedicineDataTable dataTable, string askFromPastAppointment, int cardId)
-        {
-            return base.Fill(dataTable, askFromPastAppointment, cardId);
-        }
-
-        public int Update(DentisDataSet.tblAnamnesisUsedMedicineDataTable dataTable)
-        {
-            return base.Update(dataTable);
-        }
     }
 
-    public class tblAbamnezAllergyTableAdapter : AnamnesisTableAdapter
+    public class tblAbamnezAllergyTableAdapter : AnamnesisTableAdapter<DentisDataSet.tblAbamnezAllergyDataTable>
     {
         public tblAbamnezAllergyTableAdapter() : base("tblAbamnezAllergy", "Allergy", "Reaction")
         {
         }
-
-        public int Fill(DentisDataSet.tblAbamnezAllergyDataTable dataTable, string askFromPastAppointment, int cardId)
-        {
-            return base.Fill(dataTable, askFromPastAppointment, cardId);
-        }
-
-        public int Update(DentisDataSet.tblAbamnezAllergyDataTable dataTable)
-        {
-            return base.Update(dataTable);
-        }
     }
 
-    public class tblAnamnesisDigerTableAdapter : AnamnesisTableAdapter
+    public class tblAnamnesisDigerTableAdapter : AnamnesisTableAdapter<DentisDataSet.tblAnamnesisDigerDataTable>
     {
         public tblAnamnesisDigerTableAdapter() : base("tblAnamnesisDiger", "Description")
         {
-        }
-
-        public int Fill(DentisDataSet.tblAnamnesisDigerDataTable dataTable, string askFromPastAppointment, int cardId)
-        {
-            return base.Fill(dataTable, askFromPastAppointment, cardId);
-        }
-
-        public int Update(DentisDataSet.tblAnamnesisDigerDataTable dataTable)
-        {
-            return base.Update(dataTable);
         }
     }
 
