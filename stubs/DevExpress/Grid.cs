@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            InnerGrid = new DataGridView
+            InnerGrid = new RowGrid
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -54,6 +54,31 @@ namespace DevExpress.XtraGrid
 
         /// <summary>The DataGridView that shows the rows.</summary>
         public DataGridView InnerGrid { get; }
+
+        /// <summary>A DataGridView that tells when the current cell is about to move to another row.</summary>
+        internal class RowGrid : DataGridView
+        {
+            /// <summary>Raised with the row the current cell leaves for another, while that row is still current.</summary>
+            internal event Action<int> LeavingRow;
+
+            protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+            {
+                if (CurrentCellAddress.Y >= 0 && rowIndex >= 0 && rowIndex != CurrentCellAddress.Y && !Disposing)
+                {
+                    if (IsCurrentCellInEditMode)
+                    {
+                        EndEdit();
+                    }
+                    LeavingRow?.Invoke(CurrentCellAddress.Y);
+                    if (rowIndex >= RowCount)
+                    {
+                        // the row's handler reloaded the list and the target row is gone
+                        return false;
+                    }
+                }
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+        }
 
         public object DataSource
         {
@@ -547,6 +572,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (source != null && value >= 0 && value < source.Count)
                 {
+                    if (value != source.Position)
+                    {
+                        PostRow(dirtyRow);
+                    }
                     source.Position = value;
                 }
             }
@@ -615,6 +644,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             hookedGrid = grid;
             grid.CellValueChanged += GridCellValueChanged;
             grid.RowValidated += GridRowValidated;
+            ((GridControl.RowGrid)grid).LeavingRow += row =>
+            {
+                if (Grid == grid)
+                {
+                    PostRow(row);
+                }
+            };
             grid.CellMouseClick += (sender, e) =>
             {
                 if (e.RowIndex >= 0 && Grid == grid)
@@ -740,7 +776,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 int previous = lastPosition;
                 lastPosition = focused;
-                PostRow(dirtyRow);
+                // the grid posts an edited row before it leaves it; an edit still pending here was
+                // left by a move of the list itself and is not posted on the row now focused
+                dirtyRow = -1;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focused));
             }
         }
@@ -804,7 +842,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void GridCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridViewColumn column = e.ColumnIndex >= 0 ? ((DataGridView)sender).Columns[e.ColumnIndex] : null;
-            if (e.RowIndex >= 0 && column != null && column.DataPropertyName.Length == 0 && CustomUnboundColumnData != null && sender == Grid)
+            if (e.RowIndex >= 0 && column != null && ((GridColumn)column.Tag).UnboundType != DevExpress.Data.UnboundColumnType.Bound && sender == Grid)
             {
                 e.Value = GetUnboundValue((GridColumn)column.Tag, e.RowIndex);
             }
@@ -860,7 +898,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return property.GetValue(row);
             }
             GridColumn column = Columns[fieldName];
-            return column != null ? GetUnboundValue(column, rowHandle) : null;
+            return column != null && column.UnboundType != DevExpress.Data.UnboundColumnType.Bound ? GetUnboundValue(column, rowHandle) : null;
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRowCellValue(rowHandle, column.FieldName);

@@ -17,7 +17,7 @@ namespace QuaroRen.Tests
 {
     /// <summary>
     /// The cash book in the main window: the cash tab (tblCash), the cash register's movements
-    /// (Accounting), payments, cancels, deletes and the invoices.
+    /// (Accounting), payments, cancels, deletes and the invoices of the movements.
     /// </summary>
     public class CashTests
     {
@@ -80,6 +80,22 @@ namespace QuaroRen.Tests
             Scalar("INSERT INTO tblCash (CashID, HistoryID, transTypeValue, transAmount, description, [datetime], userName) VALUES (@p0, @p1, @p2, @p3, N'Dolgu', @p4, @p5)",
                 cashID, history, type, amount, when, user);
             return cashID;
+        }
+
+        /// <summary>A new movement entered with "Tahsilat" (charge, discount, collection), then today's movements listed.</summary>
+        static void Pay(string card, string amount, string discount, string payment)
+        {
+            Ui.OnDialog(f =>
+            {
+                Ui.Get<LookUpEdit>(f, "lkpPatient").EditValue = card;
+                Ui.Get<TextEdit>(f, "txtAmount").Text = amount;
+                Ui.Get<TextEdit>(f, "txtDiscount").Text = discount;
+                Ui.Get<TextEdit>(f, "txtPayment").Text = payment;
+                Ui.Get<SimpleButton>(f, "btnSave").PerformClick();
+            });
+            Get<DateEdit>("dtStartDate").EditValue = DateTime.Today;
+            Get<DateEdit>("dtEndDate").EditValue = DateTime.Today;
+            Click("barPayment");
         }
 
         static void CloseWindow(string text)
@@ -174,16 +190,7 @@ namespace QuaroRen.Tests
         public void APaymentIsWrittenAndListedAndAnUpdateEditsTheChosenMovement()
         {
             frmAnaMenu form = MainWindow.Form;
-            Ui.OnDialog(f =>
-            {
-                Ui.Get<LookUpEdit>(f, "lkpPatient").EditValue = "2";
-                Ui.Get<TextEdit>(f, "txtAmount").Text = "700";
-                Ui.Get<TextEdit>(f, "txtPayment").Text = "250";
-                Ui.Get<SimpleButton>(f, "btnSave").PerformClick();
-            });
-            Get<DateEdit>("dtStartDate").EditValue = DateTime.Today;
-            Get<DateEdit>("dtEndDate").EditValue = DateTime.Today;
-            Click("barPayment");
+            Pay("2", "700", "", "250");
             int id = Convert.ToInt32(MainWindow.Sql("SELECT MAX(Accounting_ID) FROM Accounting WHERE Accounting_PatientPID = N'2'"));
             GridView movements = Get<GridView>("gridView2");
             Assert.Equal(2, Rows(movements, "Accounting_ID").Count(r => r == id));
@@ -298,27 +305,27 @@ namespace QuaroRen.Tests
         }
 
         [Fact]
-        public void AnAmountEditedInTheChargesGridIsWrittenAndTheTotalsFollow()
+        public void AnAmountEditedInTheChargesGridIsWrittenWhenAnotherRowIsClicked()
         {
             frmAnaMenu form = MainWindow.Form;
             DateTime day = new DateTime(2031, 9, 1, 10, 0, 0);
-            int id = Movement(2, day, 300, 0, 100);
+            int id = Movement(2, day, 300, 0, 100), other = Movement(1, day.AddHours(2), 1200, 0, 0);
             GridView movements = ListDay(day.Date);
             Get<XtraTabControl>("xtraTabControl1").SelectedTabPage = Get<XtraTabPage>("xtabPageCashRegistration");
             Get<XtraTabControl>("xtraTabControlCash").SelectedTabPage = Get<XtraTabPage>("xtraTabPagePayments");
             Application.DoEvents();
             GridView charges = Get<GridView>("gridView3x");
-            Assert.Equal(1, charges.RowCount);
+            Assert.Equal(new[] { id, other }, Rows(charges, "Accounting_ID"));
             DataGridView grid = Get<GridControl>("gridControl3").InnerGrid;
             grid.CurrentCell = grid.Rows[0].Cells["Accounting_Amount"];
             grid.BeginEdit(true);
             grid.EditingControl.Text = "450";
-            grid.EndEdit();
-            charges.UpdateCurrentRow();
+            grid.CurrentCell = grid.Rows[1].Cells["Accounting_Amount"];
 
             Assert.Equal(450m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0 AND Accounting_Type = N'Borç'", id)));
+            Assert.Equal(1200m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0", other)));
             Assert.Equal(100m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0 AND Accounting_Type = N'Tahsilat'", id)));
-            Assert.Equal(350.0, movements.GetRowCellValue(0, "Accounting_TotalsPrice"));
+            Assert.Equal(350.0, movements.GetRowCellValue(Handle(movements, id, "Borç"), "Accounting_TotalsPrice"));
         }
 
         [Fact]
@@ -330,12 +337,16 @@ namespace QuaroRen.Tests
             Click("barPrint");
             Assert.Equal("Uyarı: Dökümü alınacak kayıt bulunamadı.", Ui.NextMessage(before));
 
-            int cashID = CashMovement(1, "IN", 250, new DateTime(2031, 10, 1, 9, 0, 0));
-            Movement(1, new DateTime(2031, 10, 1, 9, 0, 0), 250, 0, 250);
-            ListDay(new DateTime(2031, 10, 1));
-            Get<TextEdit>("txtcashID").EditValue = cashID;
+            // A movement entered with "Tahsilat", printed by its number.
+            Pay("1", "800", "50", "300");
+            Get<TextEdit>("txtcashID").EditValue = MainWindow.Sql("SELECT MAX(Accounting_ID) FROM Accounting");
             Click("barPrint");
-            CloseWindow("MuhInvoice");
+            PagePreviewForm invoice = Application.OpenForms.OfType<PagePreviewForm>().Single(f => f.Text == "MuhInvoice");
+            Func<string, string[]> printed = label => invoice.Pages.SelectMany(p => p.Items).Where(i => i.Name == label).Select(i => i.Text).ToArray();
+            Assert.Equal(new[] { "Borç", "Tahsilat" }, printed("lblTransType"));
+            Assert.Equal(new[] { string.Format("{0:0.00}", 750m), string.Format("{0:0.00}", -300m) }, printed("lblAmount"));
+            Assert.Equal(new[] { string.Format("{0:0.00}", 450m) }, printed("lblTotalBalance"));
+            invoice.Close();
 
             Get<BindingSource>("tblCardBindingSource").Position = 0;
             Click("iproforma");

@@ -48,6 +48,101 @@ namespace QuaroRen.Tests
             MainWindow.Sql("DELETE FROM tblCard WHERE ID = " + id);
         }
 
+        [Fact]
+        public void OpeningAnotherCardShowsAndSavesItsOwnContactAndHistory()
+        {
+            frmAnaMenu form = MainWindow.Form;
+            object ali = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Ali'");
+            object zeynep = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Zeynep'");
+            MainWindow.Sql("INSERT INTO tblContact (CustomerID, ContactName, Phone) VALUES (" + ali + ", N'Ayşe Demir', N'5550001122'), (" + zeynep + ", N'Can Yıldız', N'5559998877')");
+            MainWindow.Sql("INSERT INTO tblHistory (CardID, insertTime, ExplanationTitle) VALUES (" + zeynep + ", GETDATE(), N'Kanal')");
+            try
+            {
+                ShowCardPage(form);
+                GridView cards = Ui.Get<GridView>(form, "grdVwCustomerList");
+                cards.FocusedRowHandle = Enumerable.Range(0, cards.RowCount).Single(r => zeynep.Equals(cards.GetRowCellValue(r, "ID")));
+                Click(form, "bar_btnOpenCustomer");
+                GridView contacts = Ui.Get<GridView>(form, "grdVwContactList");
+                Assert.Equal(new object[] { "Can Yıldız" }, Enumerable.Range(0, contacts.RowCount).Select(r => contacts.GetRowCellValue(r, "ContactName")));
+                DataRow[] history = Ui.Get<DentisDataSet>(form, "dentisDataSet").tblHistory.Rows.Cast<DataRow>().ToArray();
+                Assert.Contains(history, r => r["ExplanationTitle"].Equals("Kanal"));
+                Assert.All(history, r => Assert.Equal(zeynep, r["CardID"]));
+                Assert.Equal(zeynep, Ui.Get<DentalPanel>(form, "dentistDentalChart_Home").ID);
+
+                contacts.SetFocusedRowCellValue("Phone", "5551112233");
+                Ui.Get<MemoEdit>(form, "memoEdit_Description").Text = "Kontrol";
+                form.ValidateChildren();
+                Click(form, "bar_btn_Save");
+                Assert.Equal("5551112233", MainWindow.Sql("SELECT Phone FROM tblContact WHERE CustomerID = " + zeynep));
+                Assert.Equal("5550001122", MainWindow.Sql("SELECT Phone FROM tblContact WHERE CustomerID = " + ali));
+            }
+            finally
+            {
+                MainWindow.Sql("DELETE FROM tblContact");
+                MainWindow.Sql("DELETE FROM tblHistory WHERE ExplanationTitle = N'Kanal'");
+                MainWindow.Sql("UPDATE tblCard SET SpecialNote = NULL");
+            }
+        }
+
+        [Fact]
+        public void ClearingANewCardKeepsItNewAndItsSaveChangesNoOtherCard()
+        {
+            using (frmAnaMenu form = MainWindow.Open(true))
+            {
+                DataTable before = new DataTable();
+                Genel.connection.dtVeriDoldur(before, "SELECT ID, Firstname, Surname FROM tblCard ORDER BY ID");
+                int id = 0;
+                try
+                {
+                    ShowCardPage(form);
+                    Click(form, "bar_btn_DeleteCustomer");
+                    Ui.Get<TextEdit>(form, "firstNameEdit").Text = "Deniz";
+                    Click(form, "bar_btn_ClearForm");
+                    Assert.True(Card(form).IsNew);
+                    Assert.Equal("", Ui.Get<TextEdit>(form, "firstNameEdit").Text);
+                    TypeAndSave(form, "Kaan");
+                    id = Convert.ToInt32(MainWindow.Sql("SELECT ISNULL(MAX(ID), 0) FROM tblCard WHERE Firstname = N'Kaan'"));
+                    Assert.Equal("Kaan Öztürk", MainWindow.Sql("SELECT PatientName FROM tblPatient WHERE Id = " + id));
+                    DataTable after = new DataTable();
+                    Genel.connection.dtVeriDoldur(after, "SELECT ID, Firstname, Surname FROM tblCard WHERE ID <> " + id + " ORDER BY ID");
+                    Assert.Equal(before.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)), after.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                }
+                finally
+                {
+                    RemoveCard(id);
+                }
+            }
+        }
+
+        [Fact]
+        public void ACardSavedOnTheCardPageIsOfferedAmongThePatients()
+        {
+            using (frmAnaMenu form = MainWindow.Open(true))
+            {
+                int id = 0;
+                try
+                {
+                    SaveNewCard(form, "Elif");
+                    id = Convert.ToInt32(MainWindow.Sql("SELECT ISNULL(MAX(ID), 0) FROM tblCard WHERE Firstname = N'Elif'"));
+                    object[] offered = null;
+                    Ui.OnDialog(dialog =>
+                    {
+                        offered = Ui.Get<DataGridView>(dialog, "gridCards").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ID"].Value).ToArray();
+                        dialog.Close();
+                    });
+                    Ui.Get<XtraTabControl>(form, "xtrTabControl_Main").SelectedTabPage = Ui.Get<XtraTabPage>(form, "xpgDashboard");
+                    Ui.Get<XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Ui.Get<XtraTabPage>(form, "xtabPageCashRegistration");
+                    Application.DoEvents();
+                    Ui.Get<SimpleButton>(form, "btnCurrentPatient").PerformClick();
+                    Assert.Contains((object)id, offered);
+                }
+                finally
+                {
+                    RemoveCard(id);
+                }
+            }
+        }
+
         /// <summary>
         /// A new card typed on the card page, saved, with one contact phone; gives its database ID.
         /// </summary>
@@ -55,6 +150,14 @@ namespace QuaroRen.Tests
         {
             ShowCardPage(form);
             Click(form, "bar_btn_DeleteCustomer");
+            return TypeAndSave(form, firstname);
+        }
+
+        /// <summary>
+        /// The card's fields and a contact phone typed in, then saved; gives the newest card's ID.
+        /// </summary>
+        static int TypeAndSave(frmAnaMenu form, string firstname)
+        {
             Ui.Get<TextEdit>(form, "firstNameEdit").Text = firstname;
             Ui.Get<TextEdit>(form, "lastNameEdit").Text = "Öztürk";
             Ui.Get<LookUpEdit>(form, "gridlookUp_Doctor").EditValue = MainWindow.Sql("SELECT MIN(INT_DoctorID) FROM tblDoctor");
@@ -165,7 +268,9 @@ namespace QuaroRen.Tests
                 main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
                 main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
                 ShowCardPage(form);
-                Assert.Same(Ui.Get<RibbonPage>(form, "rbnPgManageSideEffects"), Ui.Get<RibbonControl>(form, "ribbonControl").SelectedPage);
+                RibbonPage cardsPage = Ui.Get<RibbonControl>(form, "ribbonControl").SelectedPage;
+                Assert.Same(Ui.Get<RibbonPage>(form, "rbnPgManageSideEffects"), cardsPage);
+                Assert.Contains(Ui.Get<BarItem>(form, "bar_btnOpenCustomer"), cardsPage.Groups.SelectMany(g => g.ItemLinks.Cast<BarItemLink>()).Select(l => l.Item));
                 Click(form, "bar_btnOpenCustomer");
                 Assert.Same(Ui.Get<XtraTabPage>(form, "xtrPgPreview"), Ui.Get<XtraTabControl>(form, "xtrTabControl_Operation").SelectedTabPage);
                 Assert.Equal("Ali", Ui.Get<TextEdit>(form, "firstNameEdit").Text);
@@ -258,6 +363,9 @@ namespace QuaroRen.Tests
             GridView search = Ui.Get<GridView>(form, "gridViewSearch");
             Assert.Equal(2, search.RowCount);
             Assert.Equal("Zeynep", search.GetFocusedRowCellValue("Firstname"));
+            // A card number typed into the search box finds that card.
+            Ui.Get<SpinEdit>(form, "spn_CardNo").Text = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Ali'").ToString();
+            Assert.Equal("Ali", search.GetFocusedRowCellValue("Firstname"));
             main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
         }
 

@@ -30,7 +30,7 @@ namespace QuaroRen.Tests
         }
 
         /// <summary>
-        /// The main window with Ali's appointment of today, loaded as the patient page loads it.
+        /// The main window with Ali's appointment of today, Ali opened from the card list.
         /// </summary>
         static frmAnaMenu Window()
         {
@@ -42,11 +42,22 @@ namespace QuaroRen.Tests
             pages.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientSearch");
             pages.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
             Ui.Get<XtraTabControl>(form, "xtraTabControl2").SelectedTabPage = Ui.Get<XtraTabPage>(form, "xtraTabPage3");
-            // Other tests add cards and change pages; Ali is picked in the list and loaded as the page loads a patient.
-            GridView patients = Ui.Get<GridView>(form, "gridView1");
-            patients.FocusedRowHandle = Enumerable.Range(0, patients.RowCount).First(r => Convert.ToInt32(patients.GetRowCellValue(r, "ID")) == Ali());
-            Ui.Call(form, "LoadSelectedPatient");
+            // Other tests add cards and change pages; Ali is picked in the list and opened.
+            Open(form, Ali());
             return form;
+        }
+
+        static void Open(frmAnaMenu form, int card)
+        {
+            GridView cards = Ui.Get<GridView>(form, "grdVwCustomerList");
+            cards.FocusedRowHandle = Enumerable.Range(0, cards.RowCount).First(r => Convert.ToInt32(cards.GetRowCellValue(r, "ID")) == card);
+            Ui.Get<BarItem>(form, "bar_btnOpenCustomer").PerformClick();
+        }
+
+        static ToothButton Tooth(frmAnaMenu form, string number)
+        {
+            DentalPanel chart = Ui.Get<DentalPanel>(form, "dentistDentalChart_Home");
+            return chart.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<ToothButton>()).Single(t => (string)t.Tag == number);
         }
 
         /// <summary>A treatment entry of Ali's, with the history shown again.</summary>
@@ -81,10 +92,10 @@ namespace QuaroRen.Tests
             try
             {
                 Ui.Get<ComboBoxEdit>(form, "lue_surface").EditValue = "Mezial";
-                treatment.EditValue = "Dolgu";
+                // The treatment is picked from the treatments the chart offers.
+                treatment.SelectedIndex = treatment.Items.IndexOf("Dolgu");
                 DentalPanel chart = Ui.Get<DentalPanel>(form, "dentistDentalChart_Home");
-                ToothButton tooth = chart.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<ToothButton>()).Single(t => (string)t.Tag == "17");
-                Ui.Call(tooth, "OnClick", EventArgs.Empty);
+                Ui.Call(Tooth(form, "17"), "OnClick", EventArgs.Empty);
 
                 DataTable saved = new DataTable();
                 Genel.connection.dtVeriDoldur(saved, "SELECT TOP 1 HistoryID, CardID, ToothNumber, ToothSurface, AppointmentId, Doctor, CommonFee FROM tblHistory WHERE ExplanationTitle = N'Dolgu' ORDER BY HistoryID DESC");
@@ -100,6 +111,21 @@ namespace QuaroRen.Tests
             {
                 treatment.EditValue = "";
             }
+        }
+
+        [Fact]
+        public void AToothClickRecordsNothingForAPatientWithoutAnAppointment()
+        {
+            int zeynep = Convert.ToInt32(MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Zeynep'"));
+            Scalar("DELETE FROM tblAppointment WHERE HastaId = @p0 AND Tarih = @p1", zeynep, DateTime.Today);
+            frmAnaMenu form = Window();
+            BindingSource appointments = Ui.Get<BindingSource>(form, "tblAppointmentBindingSource");
+            int listed = appointments.Count;
+            object entries = MainWindow.Sql("SELECT COUNT(*) FROM tblHistory");
+            Open(form, zeynep);
+            Ui.Call(Tooth(form, "21"), "OnClick", EventArgs.Empty);
+            Assert.Equal(entries, MainWindow.Sql("SELECT COUNT(*) FROM tblHistory"));
+            Assert.Equal(listed, appointments.Count);
         }
 
         [Fact]
@@ -191,28 +217,38 @@ namespace QuaroRen.Tests
         }
 
         [Fact]
-        public void AnEditedHistoryRowIsWrittenUnlessTheHistoryIsLocked()
+        public void AnEditedHistoryRowIsWrittenWhenLeftUnlessTheHistoryIsLocked()
         {
             frmAnaMenu form = Window();
             int first = Entry(form, "Kontrol");
             int entry = Entry(form, "Kontrol");
-            DataGridView cells = Cells(form, "gridControl6");
-            GridView view = Ui.Get<GridView>(form, "gridView6");
+            if (Convert.ToInt32(MainWindow.Sql("SELECT COUNT(*) FROM Branch WHERE Department = 3")) == 0)
+                MainWindow.Sql("INSERT INTO Branch (BranchName, Department) VALUES (N'Merkez Lab', 3)");
+            DataGridView cells = Cells(form, "gridControl4");
+            GridView view = Ui.Get<GridView>(form, "gridView4");
             BarCheckItem locked = Ui.Get<BarCheckItem>(form, "barButtonItem103");
             try
             {
                 foreach (bool locking in new[] { true, false })
                 {
                     locked.Checked = locking;
-                    Focus(form, "gridView6", entry);
+                    Focus(form, "gridView4", entry);
                     DataGridViewRow row = cells.Rows[view.FocusedRowHandle];
                     cells.CurrentCell = row.Cells["Explanation"];
                     row.Cells["Explanation"].Value = locking ? "Kilitli" : "Dolgu yenilendi";
                     row.Cells["CommonFee"].Value = 650m;
-                    Focus(form, "gridView6", first);
-                    cells.CurrentCell = cells.Rows[view.FocusedRowHandle].Cells["Explanation"];
-                    Assert.Equal(locking ? null : "Dolgu yenilendi|" + Genel.employeeIdno, MainWindow.Sql("SELECT Explanation + '|' + employeeID FROM tblHistory WHERE HistoryID = " + entry) as string);
+                    // A lab picked for the row is written with it.
+                    if (!locking)
+                        Ui.OnDialog(picker => Ui.Get<SimpleButton>(picker, "sbtnOk").PerformClick());
+                    row.Cells["fixedType"].Value = locking ? "Normal" : "Laboratuar";
+                    Assert.Equal(entry, view.GetFocusedRowCellValue("HistoryID"));
+                    // The user clicks the other entry.
+                    cells.CurrentCell = cells.Rows.Cast<DataGridViewRow>().Single(r => first.Equals(r.Cells["HistoryID"].Value)).Cells["Explanation"];
+                    Assert.Equal(first, view.GetFocusedRowCellValue("HistoryID"));
+                    Assert.Equal(locking ? null : "Dolgu yenilendi|" + Genel.employeeIdno + "|Laboratuar|" + MainWindow.Sql("SELECT MIN(BranchName) FROM Branch WHERE Department = 3"),
+                        MainWindow.Sql("SELECT Explanation + '|' + employeeID + '|' + fixedType + '|' + Worth FROM tblHistory WHERE HistoryID = " + entry) as string);
                     Assert.Equal(locking ? 100m : 650m, Convert.ToDecimal(MainWindow.Sql("SELECT CommonFee FROM tblHistory WHERE HistoryID = " + entry)));
+                    Assert.Equal(100m, Convert.ToDecimal(MainWindow.Sql("SELECT CommonFee FROM tblHistory WHERE HistoryID = " + first)));
                 }
             }
             finally
@@ -261,7 +297,7 @@ namespace QuaroRen.Tests
             MainWindow.Sql("INSERT INTO tblCash (CashID, HistoryID, transAmount) VALUES (1, " + entry + ", 100), (1, " + other + ", 50)");
             MainWindow.Sql("INSERT INTO tblContact (CustomerID, ContactName) VALUES (" + Ali() + ", N'Veli Demir')");
             decimal credit = Convert.ToDecimal(MainWindow.Sql("SELECT SUM(k.transAmount) FROM tblCash k JOIN tblHistory h ON h.HistoryID = k.HistoryID WHERE h.CardID = " + Ali()));
-            Focus(form, "gridView6", entry);
+            Focus(form, "gridView4", entry);
             Ui.Answer(DialogResult.Yes);
             Ui.Get<BarButtonItem>(form, "btnCashDelete").PerformClick();
 

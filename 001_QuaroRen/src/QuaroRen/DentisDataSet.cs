@@ -174,6 +174,8 @@ namespace QuaroRen
                 TableName = "tblCard";
                 BeginInit();
                 InitClass();
+                // a card made in the program is a patient card
+                WEZDb6lYM0.DefaultValue = "1";
                 EndInit();
             }
 

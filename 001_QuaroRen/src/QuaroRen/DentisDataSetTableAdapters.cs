@@ -141,12 +141,16 @@ namespace QuaroRen.DentisDataSetTableAdapters
     public class tblCashHistoryTableAdapter : TableAdapterBase
     {
         /// <summary>
-        /// The movements of one cash: the tblCash rows that share its CashID, oldest first.
+        /// The lines of one cash-book movement (the Accounting rows that share its Accounting_ID) that
+        /// are not cancelled, oldest first: a charge counts its amount less the discount, a collection
+        /// its amount taken off, so the lines add up to what is still to be paid.
         /// </summary>
         public int FillByCashID(DentisDataSet.tblCashHistoryDataTable dataTable, long cashId)
         {
             return Fill(dataTable,
-                "SELECT ID, transTypeValue, transAmount, description, [datetime] FROM tblCash WHERE CashID = @CashID ORDER BY [datetime], ID",
+                "SELECT ID, Accounting_Type AS transTypeValue, CASE WHEN Accounting_Type = N'Tahsilat' THEN -Accounting_Amount " +
+                "ELSE Accounting_Amount - Accounting_Discount END AS transAmount, Accounting_Description AS description, Accounting_Date AS [datetime] " +
+                "FROM Accounting WHERE Accounting_ID = @CashID AND IsActive = 1 ORDER BY Accounting_Date, ID",
                 new SqlParameter("@CashID", SqlDbType.BigInt) { Value = cashId });
         }
 
@@ -177,13 +181,13 @@ namespace QuaroRen.DentisDataSetTableAdapters
     public class tblHistoryTableAdapter : TableAdapterBase
     {
         /// <summary>
-        /// The treatment entries the movements of one cash belong to.
+        /// The treatment entries of the patient of one cash-book movement.
         /// </summary>
         public int FillByCashID(DentisDataSet.tblHistoryDataTable dataTable, long cashId)
         {
             return Fill(dataTable,
                 "SELECT HistoryID, insertTime, employeeID, ExplanationTitle FROM tblHistory " +
-                "WHERE HistoryID IN (SELECT HistoryID FROM tblCash WHERE CashID = @CashID) ORDER BY HistoryID",
+                "WHERE CardID IN (SELECT CAST(Accounting_PatientPID AS int) FROM Accounting WHERE Accounting_ID = @CashID) ORDER BY HistoryID",
                 new SqlParameter("@CashID", SqlDbType.BigInt) { Value = cashId });
         }
 
@@ -205,13 +209,13 @@ namespace QuaroRen.DentisDataSetTableAdapters
     public class tblUserTableAdapter : TableAdapterBase
     {
         /// <summary>
-        /// The users who recorded the movements of one cash.
+        /// The users who recorded the lines of one cash-book movement.
         /// </summary>
         public int FillByCashID(DentisDataSet.tblUserDataTable dataTable, long cashId)
         {
             return Fill(dataTable,
                 "SELECT K_KULLANICI_ID FROM KULLANICILAR " +
-                "WHERE K_KULLANICI_ID IN (SELECT userName FROM tblCash WHERE CashID = @CashID) ORDER BY K_KULLANICI_ID",
+                "WHERE K_KULLANICI_ID IN (SELECT Accounting_User FROM Accounting WHERE Accounting_ID = @CashID) ORDER BY K_KULLANICI_ID",
                 new SqlParameter("@CashID", SqlDbType.BigInt) { Value = cashId });
         }
     }

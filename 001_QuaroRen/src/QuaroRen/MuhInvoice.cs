@@ -102,8 +102,8 @@ namespace QuaroRen
         private DevExpress.XtraReports.UI.XRLabel lblTransDateTime;
 
         /// <summary>
-        /// The invoice of one cash: its movements, the treatment entries they belong to and the
-        /// users who recorded them. An unknown id gives an empty invoice.
+        /// The invoice of one cash-book movement (its Accounting_ID): its lines, the treatment entries
+        /// of its patient and the users who recorded the lines. An unknown id gives an empty invoice.
         /// </summary>
         public MuhInvoice(long cashId)
 		{

@@ -55,6 +55,7 @@ namespace QuaroRen {
                 }
 
                 xtrTabControl_Operation.SelectedTabPage = xtrPgPreview;
+                LoadSelectedPatient();
                 fNuller();
 
                 // An empty contact list gets one new row, so the details page always has a contact

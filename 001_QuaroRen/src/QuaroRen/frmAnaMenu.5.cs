@@ -145,7 +145,7 @@ namespace QuaroRen
         }
         #endregion
         /// <summary>
-        /// Writes the updated row back to tblHistory, but only while barButtonItem103 is unchecked.
+        /// Writes the focused row back to tblHistory, but only while barButtonItem103 is unchecked.
         /// </summary>
         private void gridView6_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
         {
@@ -154,7 +154,7 @@ namespace QuaroRen
                 {
                     if (tblHistoryBindingSource.Count > 0 && tblHistoryBindingSource.CurrencyManager.Current != null)
                     {
-                        int Id = System.Convert.ToInt32(gridView6.GetRowCellValue(e.RowHandle, "HistoryID"));
+                        int Id = System.Convert.ToInt32(gridView4.GetFocusedRowCellValue("HistoryID"));
                         // A HistoryID of 0 means there is no stored row to update, so nothing is
                         // written.
                         if (Id != 0)
@@ -162,18 +162,18 @@ namespace QuaroRen
 
                             // Commits any value still open in an editor, so the parameters read
                             // the edited value and not the old one.
-                            gridView6.CloseEditor();
+                            gridView4.CloseEditor();
                             Genel.connection.TekWorth("update tblHistory set insertTime=@insertTime,employeeID=@employeeID,ExplanationTitle=@ExplanationTitle,fixedType=@fixedType,fixedID=@fixedID,Worth=@Worth,ProcessType=@ProcessType,CommonFee=@CommonFee,Explanation=@Explanation where HistoryID=@historyID"
                             , new SqlParameter[]{	                            
-                            Genel.connection.SetParameter("@insertTime", SqlDbType.DateTime, gridView6.GetRowCellValue(e.RowHandle, "insertTime"), 0),
+                            Genel.connection.SetParameter("@insertTime", SqlDbType.DateTime, gridView4.GetFocusedRowCellValue("insertTime"), 0),
                             Genel.connection.SetParameter("@employeeID", SqlDbType.NVarChar,Genel.employeeIdno, 0),
-                            Genel.connection.SetParameter("@ExplanationTitle", SqlDbType.VarChar, gridView6.GetRowCellValue(e.RowHandle, "ExplanationTitle"), 0),
-                            Genel.connection.SetParameter("@fixedType", SqlDbType.VarChar, gridView6.GetRowCellValue(e.RowHandle, "fixedType"), 0),
-                            Genel.connection.SetParameter("@fixedID", SqlDbType.BigInt, gridView6.GetRowCellValue(e.RowHandle, "fixedID"), 0),
-                            Genel.connection.SetParameter("@Worth",SqlDbType.VarChar, gridView6.GetRowCellValue(e.RowHandle, "Worth"), 0),
-                            Genel.connection.SetParameter("@ProcessType",SqlDbType.VarChar, gridView6.GetRowCellValue(e.RowHandle, "ProcessType"), 0),
-                            Genel.connection.SetParameter("@CommonFee",SqlDbType.Decimal, gridView6.GetRowCellValue(e.RowHandle, "CommonFee"), 0),
-                            Genel.connection.SetParameter("@Explanation",SqlDbType.VarChar, gridView6.GetRowCellValue(e.RowHandle, "Explanation"), 0),
+                            Genel.connection.SetParameter("@ExplanationTitle", SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("ExplanationTitle"), 0),
+                            Genel.connection.SetParameter("@fixedType", SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("fixedType"), 0),
+                            Genel.connection.SetParameter("@fixedID", SqlDbType.BigInt, gridView4.GetFocusedRowCellValue("fixedID"), 0),
+                            Genel.connection.SetParameter("@Worth",SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("Worth"), 0),
+                            Genel.connection.SetParameter("@ProcessType",SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("ProcessType"), 0),
+                            Genel.connection.SetParameter("@CommonFee",SqlDbType.Decimal, gridView4.GetFocusedRowCellValue("CommonFee"), 0),
+                            Genel.connection.SetParameter("@Explanation",SqlDbType.VarChar, gridView4.GetFocusedRowCellValue("Explanation"), 0),
                             Genel.connection.SetParameter("@historyID",SqlDbType.Int, Id, 0)}, false);
                             // Reloads so the grid shows what the database now holds.
                             ReloadHistory();
@@ -255,9 +255,9 @@ namespace QuaroRen
                         {
                             // Returns before any delete or refresh when no row is focused or the
                             // user declines.
-                            if (gridView6.GetFocusedRowCellValue("HistoryID") == null || MessageBox.Goster("Kaydı silmek istediğinizden eminmisiniz?", "Silme İşlemi", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                            if (gridView4.GetFocusedRowCellValue("HistoryID") == null || MessageBox.Goster("Kaydı silmek istediğinizden eminmisiniz?", "Silme İşlemi", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                                 return;
-                            cashHistoryID = System.Convert.ToInt32(gridView6.GetFocusedRowCellValue("HistoryID").ToString());
+                            cashHistoryID = System.Convert.ToInt32(gridView4.GetFocusedRowCellValue("HistoryID").ToString());
                             // The statements run one at a time in this order. If one throws, the
                             // later deletes and the refresh below are skipped, and only the catch
                             // message is shown.

@@ -79,12 +79,19 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// Drops the edits not yet saved and empties the team names.
+        /// Drops the edits not yet saved and empties the team names; a new card stays a new, empty
+        /// card with a blank contact.
         /// </summary>
         private void bar_btn_ClearForm_ItemClick(object sender, ItemClickEventArgs e)
         {
+            bool newCard = tblCardBindingSource.Current is DataRowView && ((DataRowView)tblCardBindingSource.Current).IsNew;
             tblCardBindingSource.CancelEdit();
             tblContactBindingSource.CancelEdit();
+            if (newCard)
+            {
+                tblCardBindingSource.AddNew();
+                tblContactBindingSource.AddNew();
+            }
             txtEdt_PreviewDoctor.Text = txteRadyolog.Text = txteAsistani.Text = txtEdit_Nurse.Text = string.Empty;
         }
 
@@ -99,6 +106,11 @@ namespace QuaroRen
             object id = gridViewSearch.GetFocusedRowCellValue("ID");
             int at = id == null ? -1 : tblAppointmentBindingSource.Find("HastaId", Convert.ToInt32(id));
             if (at >= 0) tblAppointmentBindingSource.Position = at;
+        }
+
+        private void spn_CardNo_EditValueChanged(object sender, EventArgs e)
+        {
+            GetEvntsPatientSearch();
         }
 
         /// <summary>

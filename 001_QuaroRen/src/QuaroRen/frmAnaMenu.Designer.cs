@@ -146,8 +146,6 @@ namespace QuaroRen
         private DevExpress.XtraEditors.SimpleButton btnRefreshHistory;
         private DevExpress.XtraGrid.GridControl gridControl4;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView4;
-        private DevExpress.XtraGrid.GridControl gridControl6;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView6;
         private DevExpress.XtraGrid.GridControl historyGridControl;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
         private DevExpress.XtraGrid.GridControl gridControlTreatments;
@@ -456,8 +454,6 @@ namespace QuaroRen
             this.btnRefreshHistory = new DevExpress.XtraEditors.SimpleButton();
             this.gridControl4 = new DevExpress.XtraGrid.GridControl();
             this.gridView4 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.gridControl6 = new DevExpress.XtraGrid.GridControl();
-            this.gridView6 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.historyGridControl = new DevExpress.XtraGrid.GridControl();
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridControlTreatments = new DevExpress.XtraGrid.GridControl();
@@ -586,8 +582,6 @@ namespace QuaroRen
             this.gridView_Nurse = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView4)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl6)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.historyGridControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView3)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTreatments)).BeginInit();
@@ -977,7 +971,7 @@ namespace QuaroRen
             this.rpgPatient.ItemLinks.Add(this.bar_btn_AddEmail);
             this.rpgPatient.Name = "rpgPatient";
             this.rpgPatient.Text = "Hasta";
-            this.rbnPgDetailOperations.Groups.Add(this.rpgPatient);
+            this.rbnPgManageSideEffects.Groups.Add(this.rpgPatient);
             this.lsd2BYDhjm.Caption = "Düzenle";
             this.lsd2BYDhjm.Name = "lsd2BYDhjm";
             this.lsd2BYDhjm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EditToggle_ItemClick);
@@ -1310,26 +1304,7 @@ namespace QuaroRen
             this.gridView4.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView4_CellValueChanged);
             this.gridView4.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView4_InitNewRow);
             this.gridView4.RowClick += new DevExpress.XtraGrid.Views.Grid.RowClickEventHandler(this.gridView4_RowClick);
-            this.gridControl6.Size = new System.Drawing.Size(860, 180);
-            this.gridControl6.Name = "gridControl6";
-            this.gridControl6.DataSource = this.tblHistoryBindingSource;
-            this.gridControl6.MainView = this.gridView6;
-            this.gridControl6.ViewCollection.Add(this.gridView6);
-            this.gridView6.GridControl = this.gridControl6;
-            this.gridView6.Name = "gridView6";
-            this.gridView6.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "HistoryID", Caption = "HistoryID", Visible = true, VisibleIndex = 0 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "insertTime", Caption = "insertTime", Visible = true, VisibleIndex = 1 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "employeeID", Caption = "employeeID", Visible = true, VisibleIndex = 2 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "ExplanationTitle", Caption = "ExplanationTitle", Visible = true, VisibleIndex = 3 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "ToothNumber", Caption = "ToothNumber", Visible = true, VisibleIndex = 4 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "fixedType", Caption = "fixedType", Visible = true, VisibleIndex = 5 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "fixedID", Caption = "fixedID", Visible = true, VisibleIndex = 6 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Worth", Caption = "Worth", Visible = true, VisibleIndex = 7 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "ProcessType", Caption = "ProcessType", Visible = true, VisibleIndex = 8 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CommonFee", Caption = "CommonFee", Visible = true, VisibleIndex = 9 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Explanation", Caption = "Explanation", Visible = true, VisibleIndex = 10 }});
-            this.gridView6.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView6_RowUpdated);
+            this.gridView4.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView6_RowUpdated);
             this.historyGridControl.Size = new System.Drawing.Size(860, 180);
             this.historyGridControl.Name = "historyGridControl";
             this.historyGridControl.DataSource = this.tblHistoryBindingSource;
@@ -1607,6 +1582,7 @@ namespace QuaroRen
             this.spn_CardNo.Size = new System.Drawing.Size(180, 22);
             this.spn_CardNo.Name = "spn_CardNo";
             this.spn_CardNo.Tag = "Kart No";
+            this.spn_CardNo.EditValueChanged += new System.EventHandler(this.spn_CardNo_EditValueChanged);
             this.rb_CardNo.Size = new System.Drawing.Size(140, 24);
             this.rb_CardNo.Text = "Kart No ile Ara";
             this.rb_CardNo.Name = "rb_CardNo";
@@ -1718,7 +1694,7 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Currency", Caption = "Accounting_Currency", Visible = true, VisibleIndex = 5 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_BankRate", Caption = "Accounting_BankRate", Visible = true, VisibleIndex = 6 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Description", Caption = "Accounting_Description", Visible = true, VisibleIndex = 7 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_TotalsPrice", Caption = "Accounting_TotalsPrice", Visible = true, VisibleIndex = 8 },
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_TotalsPrice", Caption = "Accounting_TotalsPrice", UnboundType = DevExpress.Data.UnboundColumnType.Decimal, Visible = true, VisibleIndex = 8 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 9 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Tahsil Edilen", Caption = "Tahsil Edilen", UnboundType = DevExpress.Data.UnboundColumnType.Decimal, Visible = true, VisibleIndex = 10 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Net Odenecek", Caption = "Net Odenecek", UnboundType = DevExpress.Data.UnboundColumnType.Decimal, Visible = true, VisibleIndex = 11 }});
@@ -2024,7 +2000,6 @@ namespace QuaroRen
             this.flpTreatment.Controls.Add(this.trackBarControl1);
             this.flpTreatment.Controls.Add(this.btnRefreshHistory);
             this.flpTreatment.Controls.Add(this.gridControl4);
-            this.flpTreatment.Controls.Add(this.gridControl6);
             this.flpTreatment.Controls.Add(this.historyGridControl);
             this.flpTreatment.Controls.Add(this.gridControlTreatments);
             this.flpTreatment.Controls.Add(this.FVTyungSns);
@@ -2119,8 +2094,6 @@ namespace QuaroRen
             this.flpTeam.Controls.Add(this.gridControlNurse);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView4)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl6)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.historyGridControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView3)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridControlTreatments)).EndInit();

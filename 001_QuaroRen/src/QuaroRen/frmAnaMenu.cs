@@ -115,7 +115,7 @@ namespace QuaroRen
             foreach (DataRow row in dt_treatmentProc.Rows)
             {
                 cmb_richReportTreatment.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
-                cmb_chartOperation.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
+                lue_Treatment.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
                 LO0Re4vqXx.Properties.Items.Add(row[nameof(DentalLocation.Location)]);
             }
             #endregion
@@ -183,11 +183,12 @@ namespace QuaroRen
         private void dentistDentalChart_Home_OnToothSelected(object sender, DisEventArgs e)
         {
             // A tooth click records a treatment only when a patient is selected and an appointment
-            // is current. Otherwise it is ignored.
+            // of that patient is current. Otherwise it is ignored.
             if (isPatientLoaded && tblCardBindingSource.Count > 0 && tblCardBindingSource.CurrencyManager.Current != null)
             {
                 DataRowView rowHome = (DataRowView)tblCardBindingSource.CurrencyManager.Current;
-                if (tblAppointmentBindingSource.Count > 0 && tblAppointmentBindingSource.CurrencyManager.Current != null)
+                if (tblAppointmentBindingSource.Count > 0 && tblAppointmentBindingSource.CurrencyManager.Current != null
+                    && rowHome["Id"].Equals(((DataRowView)tblAppointmentBindingSource.CurrencyManager.Current)["HastaId"]))
                 {
                     // The previous selection is cleared before inserting so that a failed insert
                     // does not leave the old tooth highlighted.
