@@ -326,6 +326,7 @@ namespace QuaroRen.Tests
             Assert.Equal(1200m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0", other)));
             Assert.Equal(100m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0 AND Accounting_Type = N'Tahsilat'", id)));
             Assert.Equal(350.0, movements.GetRowCellValue(Handle(movements, id, "Borç"), "Accounting_TotalsPrice"));
+            Get<XtraTabControl>("xtraTabControl1").SelectedTabPage = Get<XtraTabPage>("ItemPage_PatientBase");
         }
 
         [Fact]
