@@ -362,7 +362,8 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// Cash movements (tblCash rows): type, amount, description and date of each.
+        /// Cash movements (tblCash rows), or the lines of a cash-book movement on its invoice: type,
+        /// amount, description and date of each.
         /// </summary>
         public partial class tblCashHistoryDataTable : DataTable
         {
