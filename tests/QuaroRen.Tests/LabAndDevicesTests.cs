@@ -23,7 +23,7 @@ namespace QuaroRen.Tests
             Ui.Get<SimpleButton>(form, button).PerformClick();
         }
 
-        static void AnalysisSettings(bool present)
+        internal static void AnalysisSettings(bool present)
         {
             MainWindow.Sql(present
                 ? "INSERT INTO SettingsAnalysis (CreatedBy, CreatedDate) SELECT N'admin', GETDATE() WHERE NOT EXISTS (SELECT * FROM SettingsAnalysis)"

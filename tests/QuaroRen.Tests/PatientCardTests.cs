@@ -135,9 +135,36 @@ namespace QuaroRen.Tests
                     Application.DoEvents();
                     Ui.Get<SimpleButton>(form, "btnCurrentPatient").PerformClick();
                     Assert.Contains((object)id, offered);
+
+                    // The prescription's card picker offers it too, and the prescription is stored with it.
+                    LabAndDevicesTests.AnalysisSettings(true);
+                    Ui.OnDialog(prescription => prescription.BeginInvoke(new Action(() =>
+                    {
+                        Ui.Get<BarButtonItem>(prescription, "barBtnNewRegistration").PerformClick();
+                        Ui.OnDialog(dialog =>
+                        {
+                            DataGridViewRow card = Ui.Get<DataGridView>(dialog, "gridCards").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => id.Equals(r.Cells["ID"].Value));
+                            if (card == null)
+                            {
+                                dialog.Close();
+                                return;
+                            }
+                            card.DataGridView.CurrentCell = card.Cells[0];
+                            Ui.Get<SimpleButton>(dialog, "sbtnOk").PerformClick();
+                        });
+                        Ui.Call(Ui.Get<TextEdit>(prescription, "kartID"), "OnClick", EventArgs.Empty);
+                        Ui.Get<TextEdit>(prescription, "description").Text = "2";
+                        Ui.Get<TextEdit>(prescription, "batch").Text = "LOT-E";
+                        Ui.Get<BarButtonItem>(prescription, "barSave").PerformClick();
+                        Ui.Get<BarButtonItem>(prescription, "barCancel").PerformClick();
+                        prescription.Close();
+                    })));
+                    Click(form, "barRecipeMedication");
+                    Assert.Equal(id, MainWindow.Sql("SELECT KartID FROM tblPrescription WHERE LotNumarasi = N'LOT-E'"));
                 }
                 finally
                 {
+                    MainWindow.Sql("DELETE FROM tblPrescription");
                     RemoveCard(id);
                 }
             }
@@ -257,10 +284,11 @@ namespace QuaroRen.Tests
             frmAnaMenu form = MainWindow.Form;
             object ali = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Ali'");
             MainWindow.Sql("INSERT INTO tblContact (CustomerID, ContactName, Phone) VALUES (" + ali + ", N'Ayşe Demir', N'5550001122')");
-            MainWindow.Sql("INSERT INTO tblAnamnesis (CardID, RecordDate, Question, Answer) VALUES (" + ali + ", GETDATE(), N'Şeker hastalığı?', N'Hayır')");
-            MainWindow.Sql("INSERT INTO tblAnamnesisUsedMedicine (CardID, RecordDate, Medicine, Dose) VALUES (" + ali + ", GETDATE(), N'Aspirin', N'100 mg')");
-            MainWindow.Sql("INSERT INTO tblAbamnezAllergy (CardID, RecordDate, Allergy, Reaction) VALUES (" + ali + ", GETDATE(), N'Penisilin', N'Kızarıklık')");
-            MainWindow.Sql("INSERT INTO tblAnamnesisDiger (CardID, RecordDate, Description) VALUES (" + ali + ", GETDATE(), N'Diş gıcırdatma')");
+            // Two rows a list, so that a row can be left for another.
+            MainWindow.Sql("INSERT INTO tblAnamnesis (CardID, RecordDate, Question, Answer) VALUES (" + ali + ", GETDATE(), N'Şeker hastalığı?', N'Hayır'), (" + ali + ", GETDATE(), N'Tansiyon?', N'Yok')");
+            MainWindow.Sql("INSERT INTO tblAnamnesisUsedMedicine (CardID, RecordDate, Medicine, Dose) VALUES (" + ali + ", GETDATE(), N'Aspirin', N'100 mg'), (" + ali + ", GETDATE(), N'-', N'-')");
+            MainWindow.Sql("INSERT INTO tblAbamnezAllergy (CardID, RecordDate, Allergy, Reaction) VALUES (" + ali + ", GETDATE(), N'Penisilin', N'Kızarıklık'), (" + ali + ", GETDATE(), N'-', N'-')");
+            MainWindow.Sql("INSERT INTO tblAnamnesisDiger (CardID, RecordDate, Description) VALUES (" + ali + ", GETDATE(), N'Diş gıcırdatma'), (" + ali + ", GETDATE(), N'-')");
             try
             {
                 // The patient list loads the first card's lists (Ali).
@@ -283,11 +311,14 @@ namespace QuaroRen.Tests
                 details.SelectedTabPage = Ui.Get<XtraTabPage>(form, "xtraTabPageAnamnesis");
                 Assert.Same(Ui.Get<XtraTabPage>(form, "xtraTabPageAnamnesis"), details.SelectedTabPage);
 
-                Edit(form, "gridViewUsedMedicine", "UsedMedicineRowUpdated", "Dose", "200 mg");
-                Edit(form, "gridViewAllergy", "AllergyRowUpdated", "Reaction", "Ödem");
-                Edit(form, "gridViewOtherAnamnesis", "OtherAnamnesisRowUpdated", "Description", "Gece plağı");
-                Assert.Equal("200 mg|Ödem|Gece plağı", MainWindow.Sql("SELECT (SELECT Dose FROM tblAnamnesisUsedMedicine) + '|' + " +
-                    "(SELECT Reaction FROM tblAbamnezAllergy) + '|' + (SELECT Description FROM tblAnamnesisDiger)"));
+                Application.DoEvents();
+                TypeAndLeaveRow(form, "gridViewAnamnesis", "Answer", "Evet, hafif");
+                TypeAndLeaveRow(form, "gridViewUsedMedicine", "Dose", "200 mg");
+                TypeAndLeaveRow(form, "gridViewAllergy", "Reaction", "Ödem");
+                TypeAndLeaveRow(form, "gridViewOtherAnamnesis", "Description", "Gece plağı");
+                Assert.Equal("Evet, hafif|200 mg|Ödem|Gece plağı", MainWindow.Sql("SELECT (SELECT MIN(Answer) FROM tblAnamnesis WHERE Answer <> N'Yok') + '|' + " +
+                    "(SELECT MIN(Dose) FROM tblAnamnesisUsedMedicine WHERE Dose <> '-') + '|' + (SELECT MIN(Reaction) FROM tblAbamnezAllergy WHERE Reaction <> '-') + '|' + " +
+                    "(SELECT MIN(Description) FROM tblAnamnesisDiger WHERE Description <> '-')"));
 
                 FocusCard(form, "Ali");
                 Edit(form, "gridView_CostList", "gridView_CostList_RowClick", "Surname", "Demirci");
@@ -312,6 +343,18 @@ namespace QuaroRen.Tests
             view.SetFocusedRowCellValue(field, value);
             ((DataRowView)view.GetRow(view.FocusedRowHandle)).EndEdit();
             Ui.Call(form, handler, view, new DevExpress.XtraGrid.Views.Base.RowObjectEventArgs(view.FocusedRowHandle, view.GetRow(view.FocusedRowHandle)));
+        }
+
+        /// <summary>
+        /// Types a value into the first row of a grid and clicks the second row, as a user does.
+        /// </summary>
+        static void TypeAndLeaveRow(frmAnaMenu form, string grid, string field, string value)
+        {
+            DataGridView rows = Ui.Get<GridView>(form, grid).GridControl.InnerGrid;
+            rows.CurrentCell = rows.Rows[0].Cells[field];
+            rows.BeginEdit(true);
+            rows.EditingControl.Text = value;
+            rows.CurrentCell = rows.Rows[1].Cells[field];
         }
 
         [Fact]
@@ -363,9 +406,16 @@ namespace QuaroRen.Tests
             GridView search = Ui.Get<GridView>(form, "gridViewSearch");
             Assert.Equal(2, search.RowCount);
             Assert.Equal("Zeynep", search.GetFocusedRowCellValue("Firstname"));
-            // A card number typed into the search box finds that card.
-            Ui.Get<SpinEdit>(form, "spn_CardNo").Text = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'Ali'").ToString();
-            Assert.Equal("Ali", search.GetFocusedRowCellValue("Firstname"));
+            // A card number typed into the search box finds that card; a number of no card, or
+            // none, leaves the list where it is.
+            foreach (string name in new[] { "Ali", "Zeynep" })
+            {
+                Ui.Get<SpinEdit>(form, "spn_CardNo").Text = MainWindow.Sql("SELECT ID FROM tblCard WHERE Firstname = N'" + name + "'").ToString();
+                Assert.Equal(name, search.GetFocusedRowCellValue("Firstname"));
+                Ui.Get<SpinEdit>(form, "spn_CardNo").Text = "99";
+                Ui.Get<SpinEdit>(form, "spn_CardNo").Text = "";
+                Assert.Equal(name, search.GetFocusedRowCellValue("Firstname"));
+            }
             main.SelectedTabPage = Ui.Get<XtraTabPage>(form, "ItemPage_PatientBase");
         }
 

@@ -12,13 +12,13 @@ namespace QuaroRen.Tests
     public class PrescriptionTests
     {
         /// <summary>
-        /// A database with three cards; the prescription form's picker lists those of type "KartTipAdi".
+        /// A database with three cards; the prescription form's picker lists the patients' cards, of type "1".
         /// </summary>
         static frmPrescription Open()
         {
             SqlServerStandIn.NewDatabase();
             Genel.connection.Save("INSERT INTO tblCard (Firstname, Surname, CardType, identificationNumber) VALUES " +
-                "(N'Ayşe', N'Kaya', N'KartTipAdi', N'111'), (N'Can', N'Demir', N'KartTipAdi', N'222'), (N'Ece', N'Ak', N'1', N'333')", null);
+                "(N'Ayşe', N'Kaya', N'1', N'111'), (N'Can', N'Demir', N'1', N'222'), (N'Ece', N'Ak', N'2', N'333')", null);
             Ui.Answer();
             frmPrescription form = new frmPrescription();
             form.Show();
@@ -32,14 +32,21 @@ namespace QuaroRen.Tests
 
         static void PickCard(frmPrescription form, int row)
         {
+            int listed = 0;
             Ui.OnDialog(dialog =>
             {
                 DataGridView cards = Ui.Get<DataGridView>(dialog, "gridCards");
-                Assert.Equal(2, cards.Rows.Count);
+                listed = cards.Rows.Count;
+                if (listed != 2)
+                {
+                    dialog.Close();
+                    return;
+                }
                 cards.CurrentCell = cards.Rows[row].Cells[0];
                 Ui.Get<SimpleButton>(dialog, "sbtnOk").PerformClick();
             });
-            Ui.Call(form, "s1_ButtonClick", Ui.Get<TextEdit>(form, "kartID"), EventArgs.Empty);
+            Ui.Call(Ui.Get<TextEdit>(form, "kartID"), "OnClick", EventArgs.Empty);
+            Assert.Equal(2, listed);
         }
 
         static void Add(frmPrescription form, int card, string description, string lot, string amount)

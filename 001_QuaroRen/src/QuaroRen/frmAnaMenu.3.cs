@@ -82,7 +82,17 @@ namespace QuaroRen
 
         private void GridRowUpdated(object sender, RowObjectEventArgs e)
         {
-
+            if (this.V6kuhcl22C.Count > 0 && this.V6kuhcl22C.CurrencyManager.Current != null)
+            {
+                try
+                {
+                    this.anamnesisTableAdapter.Update(this.dentisDataSet.tblAnamnesis);
+                }
+                catch (System.Exception ex)
+                {
+                    ex.ToString();
+                }
+            }
         }
 
         private void UsedMedicineRowUpdated(object sender, RowObjectEventArgs e)

@@ -101,8 +101,8 @@ namespace QuaroRen
         /// </summary>
         private void GetEvntsPatientSearch()
         {
-            if (rb_CardNo.Checked)
-                tblCardSearchBindingSource.Position = tblCardSearchBindingSource.Find("ID", Convert.ToInt32(spn_CardNo.EditValue));
+            int found = rb_CardNo.Checked ? tblCardSearchBindingSource.Find("ID", Convert.ToInt32(spn_CardNo.EditValue)) : -1;
+            if (found >= 0) tblCardSearchBindingSource.Position = found;
             object id = gridViewSearch.GetFocusedRowCellValue("ID");
             int at = id == null ? -1 : tblAppointmentBindingSource.Find("HastaId", Convert.ToInt32(id));
             if (at >= 0) tblAppointmentBindingSource.Position = at;

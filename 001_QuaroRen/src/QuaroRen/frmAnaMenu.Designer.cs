@@ -1714,9 +1714,8 @@ namespace QuaroRen
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Currency", Caption = "Accounting_Currency", Visible = true, VisibleIndex = 5 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_BankRate", Caption = "Accounting_BankRate", Visible = true, VisibleIndex = 6 },
             new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Description", Caption = "Accounting_Description", Visible = true, VisibleIndex = 7 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_TotalsPrice", Caption = "Accounting_TotalsPrice", Visible = true, VisibleIndex = 8 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 9 },
-            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Amount", Caption = "Accounting_Amount", Visible = true, VisibleIndex = 10 }});
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "CashStatus", Caption = "CashStatus", Visible = true, VisibleIndex = 8 },
+            new DevExpress.XtraGrid.Columns.GridColumn { FieldName = "Accounting_Amount", Caption = "Accounting_Amount", Visible = true, VisibleIndex = 9 }});
             this.gridControl5.Size = new System.Drawing.Size(860, 200);
             this.gridControl5.Name = "gridControl5";
             this.gridControl5.DataSource = this.tblPrescriptionBindingSource;

@@ -851,7 +851,7 @@ namespace QuaroRen
         private void s1_ButtonClick(object c, EventArgs e)
         {
             var frm = new frmCurrentListe();
-            frm.CardType = "KartTipAdi";
+            frm.CardType = "1";
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
