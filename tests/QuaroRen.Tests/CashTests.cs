@@ -316,11 +316,7 @@ namespace QuaroRen.Tests
             Application.DoEvents();
             GridView charges = Get<GridView>("gridView3x");
             Assert.Equal(new[] { id, other }, Rows(charges, "Accounting_ID"));
-            DataGridView grid = Get<GridControl>("gridControl3").InnerGrid;
-            grid.CurrentCell = grid.Rows[0].Cells["Accounting_Amount"];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = "450";
-            grid.CurrentCell = grid.Rows[1].Cells["Accounting_Amount"];
+            Ui.TypeAndLeaveRow(charges, "Accounting_Amount", "450");
 
             Assert.Equal(450m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0 AND Accounting_Type = N'Borç'", id)));
             Assert.Equal(1200m, Convert.ToDecimal(Scalar("SELECT Accounting_Amount FROM Accounting WHERE Accounting_ID = @p0", other)));

@@ -141,18 +141,7 @@ namespace QuaroRen.Tests
                     Ui.OnDialog(prescription => prescription.BeginInvoke(new Action(() =>
                     {
                         Ui.Get<BarButtonItem>(prescription, "barBtnNewRegistration").PerformClick();
-                        Ui.OnDialog(dialog =>
-                        {
-                            DataGridViewRow card = Ui.Get<DataGridView>(dialog, "gridCards").Rows.Cast<DataGridViewRow>().FirstOrDefault(r => id.Equals(r.Cells["ID"].Value));
-                            if (card == null)
-                            {
-                                dialog.Close();
-                                return;
-                            }
-                            card.DataGridView.CurrentCell = card.Cells[0];
-                            Ui.Get<SimpleButton>(dialog, "sbtnOk").PerformClick();
-                        });
-                        Ui.Call(Ui.Get<TextEdit>(prescription, "kartID"), "OnClick", EventArgs.Empty);
+                        PrescriptionTests.PickCard(prescription, r => id.Equals(r.Cells["ID"].Value));
                         Ui.Get<TextEdit>(prescription, "description").Text = "2";
                         Ui.Get<TextEdit>(prescription, "batch").Text = "LOT-E";
                         Ui.Get<BarButtonItem>(prescription, "barSave").PerformClick();
@@ -312,10 +301,10 @@ namespace QuaroRen.Tests
                 Assert.Same(Ui.Get<XtraTabPage>(form, "xtraTabPageAnamnesis"), details.SelectedTabPage);
 
                 Application.DoEvents();
-                TypeAndLeaveRow(form, "gridViewAnamnesis", "Answer", "Evet, hafif");
-                TypeAndLeaveRow(form, "gridViewUsedMedicine", "Dose", "200 mg");
-                TypeAndLeaveRow(form, "gridViewAllergy", "Reaction", "Ödem");
-                TypeAndLeaveRow(form, "gridViewOtherAnamnesis", "Description", "Gece plağı");
+                Ui.TypeAndLeaveRow(Ui.Get<GridView>(form, "gridViewAnamnesis"), "Answer", "Evet, hafif");
+                Ui.TypeAndLeaveRow(Ui.Get<GridView>(form, "gridViewUsedMedicine"), "Dose", "200 mg");
+                Ui.TypeAndLeaveRow(Ui.Get<GridView>(form, "gridViewAllergy"), "Reaction", "Ödem");
+                Ui.TypeAndLeaveRow(Ui.Get<GridView>(form, "gridViewOtherAnamnesis"), "Description", "Gece plağı");
                 Assert.Equal("Evet, hafif|200 mg|Ödem|Gece plağı", MainWindow.Sql("SELECT (SELECT MIN(Answer) FROM tblAnamnesis WHERE Answer <> N'Yok') + '|' + " +
                     "(SELECT MIN(Dose) FROM tblAnamnesisUsedMedicine WHERE Dose <> '-') + '|' + (SELECT MIN(Reaction) FROM tblAbamnezAllergy WHERE Reaction <> '-') + '|' + " +
                     "(SELECT MIN(Description) FROM tblAnamnesisDiger WHERE Description <> '-')"));
@@ -343,18 +332,6 @@ namespace QuaroRen.Tests
             view.SetFocusedRowCellValue(field, value);
             ((DataRowView)view.GetRow(view.FocusedRowHandle)).EndEdit();
             Ui.Call(form, handler, view, new DevExpress.XtraGrid.Views.Base.RowObjectEventArgs(view.FocusedRowHandle, view.GetRow(view.FocusedRowHandle)));
-        }
-
-        /// <summary>
-        /// Types a value into the first row of a grid and clicks the second row, as a user does.
-        /// </summary>
-        static void TypeAndLeaveRow(frmAnaMenu form, string grid, string field, string value)
-        {
-            DataGridView rows = Ui.Get<GridView>(form, grid).GridControl.InnerGrid;
-            rows.CurrentCell = rows.Rows[0].Cells[field];
-            rows.BeginEdit(true);
-            rows.EditingControl.Text = value;
-            rows.CurrentCell = rows.Rows[1].Cells[field];
         }
 
         [Fact]

@@ -30,29 +30,34 @@ namespace QuaroRen.Tests
             Ui.Get<BarButtonItem>(form, item).PerformClick();
         }
 
-        static void PickCard(frmPrescription form, int row)
+        /// <summary>
+        /// Clicks the card field and picks the first card listed that matches; with none, the
+        /// picker is closed. Gives how many cards were listed.
+        /// </summary>
+        internal static int PickCard(Form form, Func<DataGridViewRow, bool> which)
         {
             int listed = 0;
             Ui.OnDialog(dialog =>
             {
                 DataGridView cards = Ui.Get<DataGridView>(dialog, "gridCards");
                 listed = cards.Rows.Count;
-                if (listed != 2)
+                DataGridViewRow card = cards.Rows.Cast<DataGridViewRow>().FirstOrDefault(which);
+                if (card == null)
                 {
                     dialog.Close();
                     return;
                 }
-                cards.CurrentCell = cards.Rows[row].Cells[0];
+                cards.CurrentCell = card.Cells[0];
                 Ui.Get<SimpleButton>(dialog, "sbtnOk").PerformClick();
             });
             Ui.Call(Ui.Get<TextEdit>(form, "kartID"), "OnClick", EventArgs.Empty);
-            Assert.Equal(2, listed);
+            return listed;
         }
 
         static void Add(frmPrescription form, int card, string description, string lot, string amount)
         {
             Click(form, "barBtnNewRegistration");
-            PickCard(form, card);
+            Assert.Equal(2, PickCard(form, r => r.Index == card));
             Ui.Get<DateEdit>(form, "date").EditValue = new DateTime(2024, 5, 10 + card);
             Ui.Get<TextEdit>(form, "description").Text = description;
             Ui.Get<TextEdit>(form, "batch").Text = lot;
@@ -104,7 +109,7 @@ namespace QuaroRen.Tests
                 int before = Ui.Messages.Count;
                 Click(form, "barSave");
                 Assert.Equal("Yardım: Lütfen Bir Kart Seçiniz.", Ui.NextMessage(before));
-                PickCard(form, 0);
+                Assert.Equal(2, PickCard(form, r => r.Index == 0));
                 Click(form, "barSave");
                 Assert.Equal("Yardım: Lütfen Açıklama Alanını Doldurunuz.", Ui.NextMessage(before + 1));
                 Ui.Get<TextEdit>(form, "description").Text = "1";

@@ -104,6 +104,18 @@ namespace QuaroRen.Tests
         }
 
         /// <summary>
+        /// Types a value into the first row of a grid and clicks the second row, as a user does.
+        /// </summary>
+        public static void TypeAndLeaveRow(DevExpress.XtraGrid.Views.Grid.GridView view, string field, string value)
+        {
+            DataGridView rows = view.GridControl.InnerGrid;
+            rows.CurrentCell = rows.Rows[0].Cells[field];
+            rows.BeginEdit(true);
+            rows.EditingControl.Text = value;
+            rows.CurrentCell = rows.Rows[1].Cells[field];
+        }
+
+        /// <summary>
         /// Runs the message loop until the condition holds (worker threads report through Invoke).
         /// </summary>
         public static void WaitFor(Func<bool> condition, int seconds = 30)
