@@ -86,6 +86,10 @@ public partial class DentalPanel : UserControl
 				continue;
 			}
 			ToothButton toothButton = (ToothButton)control;
+			foreach (Bitmap picture in toothButton.Pictures)
+			{
+				picture.Dispose();
+			}
 			toothButton.Pictures.Clear();
 			string text = "normal.bmp";
 			// Records load only in the default UtilizationPlace. In other modes the tooth is left
@@ -178,12 +182,18 @@ public partial class DentalPanel : UserControl
 	{
 		if (_selectedTeeth != null && ("," + _selectedTeeth).Contains("," + ((ToothButton)sender).Tag.ToString() + ","))
 		{
-			e.Graphics.DrawLine(new Pen(Brushes.Red, 6f), new Point(e.ClipRectangle.X, e.ClipRectangle.Bottom - 3), new Point(e.ClipRectangle.Width, e.ClipRectangle.Bottom - 3));
+			using (Pen bar = new Pen(Brushes.Red, 6f))
+			{
+				e.Graphics.DrawLine(bar, new Point(e.ClipRectangle.X, e.ClipRectangle.Bottom - 3), new Point(e.ClipRectangle.Width, e.ClipRectangle.Bottom - 3));
+			}
 		}
 		if (SelectedToothCerceve == ((ToothButton)sender).Tag.ToString())
 		{
-			e.Graphics.DrawRectangle(new Pen(Brushes.DarkGreen, 3f), e.ClipRectangle);
-			e.Graphics.DrawLine(new Pen(Brushes.DarkGreen, 6f), new Point(e.ClipRectangle.X, e.ClipRectangle.Bottom - 3), new Point(e.ClipRectangle.Width, e.ClipRectangle.Bottom - 3));
+			using (Pen border = new Pen(Brushes.DarkGreen, 3f), bar = new Pen(Brushes.DarkGreen, 6f))
+			{
+				e.Graphics.DrawRectangle(border, e.ClipRectangle);
+				e.Graphics.DrawLine(bar, new Point(e.ClipRectangle.X, e.ClipRectangle.Bottom - 3), new Point(e.ClipRectangle.Width, e.ClipRectangle.Bottom - 3));
+			}
 		}
 	}
 

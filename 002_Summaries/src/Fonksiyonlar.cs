@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Security.Cryptography;
 
 /// <summary>
 /// Shared helpers of the program.
@@ -67,5 +68,47 @@ public static class Fonksiyonlar
     public static object DBValue(object value, object fallback)
     {
         return value == null || value == DBNull.Value ? fallback : value;
+    }
+
+    /// <summary>
+    /// A password as KULLANICILAR keeps it: a random 16-byte salt and the 16-byte PBKDF2 key of the
+    /// password under it, both in Base64 and joined by '$' (49 characters, within K_SIFRE's 50).
+    /// </summary>
+    public static string PasswordHash(string password)
+    {
+        byte[] salt = new byte[16];
+        using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+            random.GetBytes(salt);
+        return Convert.ToBase64String(salt) + "$" + Convert.ToBase64String(PasswordKey(password, salt));
+    }
+
+    /// <summary>
+    /// Whether a stored K_SIFRE is a hash made by PasswordHash, not a password kept as typed.
+    /// </summary>
+    public static bool IsPasswordHash(string stored)
+    {
+        string[] parts = stored.Split('$');
+        return parts.Length == 2 && parts[0].Length == 24 && parts[1].Length == 24;
+    }
+
+    /// <summary>
+    /// Whether the typed password is the one stored; a password stored as typed is compared as it is.
+    /// </summary>
+    public static bool PasswordMatches(string password, string stored)
+    {
+        if (!IsPasswordHash(stored))
+            return password == stored;
+        string[] parts = stored.Split('$');
+        byte[] key = PasswordKey(password, Convert.FromBase64String(parts[0])), expected = Convert.FromBase64String(parts[1]);
+        int difference = key.Length ^ expected.Length;
+        for (int i = 0; i < key.Length && i < expected.Length; i++)
+            difference |= key[i] ^ expected[i];
+        return difference == 0;
+    }
+
+    static byte[] PasswordKey(string password, byte[] salt)
+    {
+        using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000))
+            return pbkdf2.GetBytes(16);
     }
 }

@@ -56,8 +56,13 @@ namespace QuaroRen.Tests
                 Ui.Get<TextBox>(users, "txtPassword").Text = "efgh";
                 Ui.Get<CheckBox>(users, "chkActive").Checked = false;
                 Ui.Get<Button>(users, "btnSave").PerformClick();
+                // Edit ayse's rights only: her password is kept.
+                Ui.Call(users, "grdUsers_CellClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Ui.Get<CheckBox>(users, "chkBilgiVer").Checked = true;
+                Ui.Get<Button>(users, "btnSave").PerformClick();
             }
-            Assert.Equal("efgh", Genel.connection.TekWorth("SELECT K_SIFRE FROM KULLANICILAR WHERE K_KULLANICI_ID = 'mehmet'"));
+            // Passwords are stored hashed, not as typed.
+            Assert.DoesNotContain(Genel.connection.TekWorth("SELECT K_SIFRE FROM KULLANICILAR WHERE K_KULLANICI_ID = 'mehmet'").ToString(), new[] { "efgh", "abcd" });
 
             SettingsSave.AyarYaz("son_kullanici", "ayse");
             using (frmUserLogin login = OpenLogin())
@@ -73,7 +78,7 @@ namespace QuaroRen.Tests
             }
             Assert.Equal("ayse", Genel.UserCode);
             Assert.Equal("ayse", SettingsSave.AyarGetir("son_kullanici"));
-            Assert.Equal(new[] { "1", "0", "1" }, new[] { "K_GORUS_DEGISTIR_YETKI", "K_BILGI_VER_YETKI", "K_URUN_DEGISTIRME_YETKI" }.Select(SettingsSave.AyarGetir).ToArray());
+            Assert.Equal(new[] { "1", "1", "1" }, new[] { "K_GORUS_DEGISTIR_YETKI", "K_BILGI_VER_YETKI", "K_URUN_DEGISTIRME_YETKI" }.Select(SettingsSave.AyarGetir).ToArray());
         }
 
         [Fact]
@@ -89,6 +94,10 @@ namespace QuaroRen.Tests
                 Assert.Equal(DialogResult.OK, login.DialogResult);
             }
             Assert.Equal("zeynep", Genel.UserCode);
+            // A password stored as typed before is replaced by its hash, which the next login takes.
+            Assert.NotEqual("pw", Genel.connection.TekWorth("SELECT K_SIFRE FROM KULLANICILAR WHERE K_KULLANICI_ID = 'zeynep'"));
+            using (frmUserLogin login = OpenLogin())
+                Assert.Null(Login(login, "zeynep", "pw"));
         }
     }
 }

@@ -97,15 +97,15 @@ namespace QuaroRen.Tests
         public void ClosingIsGuardedAndSavesTheLayoutsTheNextLoadRestores()
         {
             frmAnaMenu form = MainWindow.Open(true);
+            // The A5 listing holds the window open; the normal listing lets it close.
+            Ui.Get<BarCheckItem>(form, "barNormalStatus").Checked = true;
             Ui.Get<BarButtonItem>(form, "iClose").PerformClick();
             Assert.False(form.IsDisposed);
+            Ui.Get<BarCheckItem>(form, "barNormalStatus").Checked = false;
 
             Ui.Get<GridView>(form, "gridView1").Columns["CardType"].Visible = false;
             Ui.Get<ListBox>(form, "lue_resourceName").Items.Add("Koltuk 1");
-            // The A5 listing lets the cash guard pass; edit mode, the other guard's flag, is set
-            // only behind a hidden check, so the test sets it.
-            Ui.Get<BarCheckItem>(form, "barNormalStatus").Checked = true;
-            typeof(frmAnaMenu).GetField("cGI2qn5n92", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, true);
+            Ui.Get<SpinEdit>(form, "appPasttimeBox").Text = "45";
             Ui.Get<BarButtonItem>(form, "iClose").PerformClick();
             Assert.True(form.IsDisposed);
 
@@ -113,6 +113,7 @@ namespace QuaroRen.Tests
             {
                 Assert.False(Ui.Get<GridView>(again, "gridView1").Columns["CardType"].Visible);
                 Assert.Equal(new object[] { "Koltuk 1" }, Ui.Get<ListBox>(again, "lue_resourceName").Items.Cast<object>());
+                Assert.Equal(45m, Ui.Get<SpinEdit>(again, "appPasttimeBox").EditValue);
             }
         }
     }

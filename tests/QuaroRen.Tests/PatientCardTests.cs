@@ -228,6 +228,15 @@ namespace QuaroRen.Tests
                 Assert.Equal("İşlem: Müşteri adını giriniz", Ui.NextMessage(before));
                 Assert.Equal(cards, Convert.ToInt32(MainWindow.Sql("SELECT COUNT(*) FROM tblCard")));
                 Assert.Equal("Yeni Kaydet", Ui.Get<BarItem>(form, "bar_btn_Save").Caption);
+
+                // A year mistyped as 202 is refused by the database, and the save says so.
+                Ui.Get<TextEdit>(form, "firstNameEdit").Text = "Deniz";
+                Ui.Get<DateEdit>(form, "dtEdit_ProcessDate").EditValue = new DateTime(202, 5, 1);
+                form.ValidateChildren();
+                before = Ui.Messages.Count;
+                Click(form, "bar_btn_Save");
+                Assert.StartsWith("İşlem: Kayıt İşleminde Sorun Oluştu", Ui.NextMessage(before));
+                Assert.Equal(cards, Convert.ToInt32(MainWindow.Sql("SELECT COUNT(*) FROM tblCard")));
             }
         }
 

@@ -34,11 +34,13 @@ namespace DordeVex
 		/// </summary>
 		public static Image PictureCek(object def, string kamera)
 		{
-			Kamera kamera2 = new Kamera();
-			kamera2._kamera = kamera;
-			if (kamera2.ShowDialog() == System.Windows.Forms.DialogResult.OK && kamera2.BMP != null)
+			using (Kamera kamera2 = new Kamera())
 			{
-				return (Image)kamera2.BMP.Clone();
+				kamera2._kamera = kamera;
+				if (kamera2.ShowDialog() == System.Windows.Forms.DialogResult.OK && kamera2.BMP != null)
+				{
+					return (Image)kamera2.BMP.Clone();
+				}
 			}
 			if (def != null)
 			{

@@ -93,6 +93,8 @@ namespace QuaroRen
 
                                 QuaroRen.Genel.connection = DBCONNECT.Bagla();
                                 QuaroRen.Genel.connection.Open();
+                                // Only a check: the connection is built again below.
+                                QuaroRen.Genel.connection.Close();
                             }
                             catch (System.Exception ex)
                             {
@@ -181,8 +183,6 @@ namespace QuaroRen
                                 }
                             }
 
-                            QuaroRen.Genel.LoginDateTime = System.DateTime.Now;
-
                             // When the main menu closes, Application.Run returns and the loop
                             // repeats the trial check and login. The loop is left only by
                             // cancelling the login.
@@ -201,6 +201,7 @@ namespace QuaroRen
                                     return;
                                 }
 
+                                QuaroRen.Genel.LoginDateTime = System.DateTime.Now;
                                 System.Windows.Forms.Application.Run(new frmAnaMenu(trialTalepBasariliMi));
                             }
                         }

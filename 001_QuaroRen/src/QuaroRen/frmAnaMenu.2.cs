@@ -285,7 +285,8 @@ namespace QuaroRen {
                 }
             }
             catch (Exception ex) {
-                ex.ToString();
+                MessageBox.Goster("Kayıt İşleminde Sorun Oluştu\n\r"
+                    + ex.Message, "İşlem", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -313,8 +314,9 @@ namespace QuaroRen {
                         return;
                     }
 
-                    frmDoctor frmDr = new frmDoctor();
-                    frmDr.ShowDialog();
+                    using (frmDoctor frmDr = new frmDoctor()) {
+                        frmDr.ShowDialog();
+                    }
 
                     // Refilling after the dialog makes doctors added there visible to the bound
                     // lookup.

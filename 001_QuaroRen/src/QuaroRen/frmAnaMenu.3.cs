@@ -200,7 +200,7 @@ namespace QuaroRen
 
         private void frmAnaMenu_FormClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!this.cGI2qn5n92)
+            if (this.cGI2qn5n92)
             {
                 e.Cancel = true;
             }

@@ -256,9 +256,10 @@ namespace QuaroRen
                     }
                     catch
                     {
-                        // Any failure while loading by ID clears the selector instead of reaching
-                        // the outer error message.
+                        // Any failure while loading by ID clears the selector, then reaches the
+                        // outer error message.
                         this.Q0lREanBeF.EditValue = null;
+                        throw;
                     }
                 }
                 else if (this.zCtR0tKqrc.EditValue != null && this.yy7RNUfo32.EditValue != null && Convert.ToDateTime(this.zCtR0tKqrc.EditValue) > Convert.ToDateTime(this.yy7RNUfo32.EditValue))

@@ -118,7 +118,7 @@ namespace QuaroRen
             {
                 barDaySum.Caption = "Ne&t Tutara Göre Listele";
                 barBatchPrint.Enabled = true;
-                // Clearing A5Print here keeps the form from closing while the cash register tab is
+                // Clearing A5Print here lets the form close while the cash register tab is
                 // selected.
                 A5Print = false;
 
@@ -434,9 +434,9 @@ namespace QuaroRen
 
         private void frmAna_FormClosing(object sender, CancelEventArgs e)
         {
-            // Closing is cancelled whenever A5Print is false. Selecting the cash register tab and
-            // the normal listing both clear it, while checking the normal status sets it.
-            if (!A5Print)
+            // Closing is cancelled while A5Print is set, which checking the normal status does.
+            // Selecting the cash register tab and the normal listing both clear it.
+            if (A5Print)
             {
                 e.Cancel = true;
             }
@@ -444,9 +444,9 @@ namespace QuaroRen
 
         private void standartGridExport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            printableLink1.CreateDocument();
             printableLink1.Component = gridControl1;
             printableLink1.Landscape = true;
+            printableLink1.CreateDocument();
             printableLink1.ShowPreview();
         }
 
@@ -458,9 +458,8 @@ namespace QuaroRen
 
         private void xtraTabControlCash_SelectedPageChanging(object sender, DevExpress.XtraTab.TabPageChangingEventArgs e)
         {
-            // A null Accounting_ID, including when no row is focused, lets the page change go
-            // ahead.
-            if (gridView2.GetFocusedRowCellValue("Accounting_ID") == null)
+            // An empty movement list lets the page change go ahead.
+            if (gridView2.RowCount == 0)
             {
                 e.Cancel = false;
                 return;

@@ -137,9 +137,9 @@ namespace QuaroRen
             // The preview opens only when the grid has at least one row.
             if (RtEhafh0iu.RowCount != 0)
             {
-                fVUvAqEZfW.CreateDocument();
                 fVUvAqEZfW.Component = (DevExpress.XtraPrinting.IPrintable)DGwh6WoB1S;
                 fVUvAqEZfW.Landscape = true;
+                fVUvAqEZfW.CreateDocument();
                 fVUvAqEZfW.ShowPreview();
             }
         }
@@ -152,8 +152,8 @@ namespace QuaroRen
                 if (abXZjCObSN.Caption == pw5n5SPs7mrj3ovMy6.NhockbkK5ZHFtf2aKc.HKJaU1J9fE(9706))
                 {
                     LVJh07ba54.EditValue = eVKh1MUkDB.Text;
-                    // Each += adds one more subscription, so dateEdit1_EditValueChanged runs once per subscription
-                    // on every value change. Each -= removes only one.
+                    // Removed first, so that one subscription stands however many rows are added.
+                    qlKhCPQ5T1.EditValueChanged -= new EventHandler(dateEdit1_EditValueChanged);
                     qlKhCPQ5T1.EditValueChanged += new EventHandler(dateEdit1_EditValueChanged);
                 }
                 else

@@ -1641,6 +1641,7 @@ namespace QuaroRen
             this.lue_resourceName.Size = new System.Drawing.Size(200, 120);
             this.lue_resourceName.Name = "lue_resourceName";
             this.lue_resourceName.Tag = "Kaynaklar";
+            this.appPasttimeBox.EditValue = new decimal(new int[] { 100, 0, 0, 0 });
             this.appPasttimeBox.Size = new System.Drawing.Size(180, 22);
             this.appPasttimeBox.Name = "appPasttimeBox";
             this.appPasttimeBox.Tag = "Geçmiş Randevu Süresi";

@@ -279,9 +279,6 @@ namespace QuaroRen
         #region Lookand Save-Reset
         private void iSaveLooknfeel_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The box is reset before saving, so the value stored under 498 is always 100 whatever
-            // the user entered.
-            appPasttimeBox.EditValue = 100;
             SettingsSave.AyarYaz(498, appPasttimeBox.EditValue.ToString());
             #region Stores Resource Values
             // The folder is cleared before writing so that keys left over from a longer earlier
@@ -342,17 +339,17 @@ namespace QuaroRen
         {
             try
             {
-                System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog();
-                dialog.Filter = "Excel Worksheets (*.xls)|*.xls";
-                // Nothing is exported if the dialog is cancelled.
-                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                    this.gridView1.ExportToXls(dialog.FileName);
+                using (System.Windows.Forms.SaveFileDialog dialog = new System.Windows.Forms.SaveFileDialog())
+                {
+                    dialog.Filter = "Excel Worksheets (*.xls)|*.xls";
+                    // Nothing is exported if the dialog is cancelled.
+                    if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        this.gridView1.ExportToXls(dialog.FileName);
+                }
             }
             catch (Exception ex)
             {
                 MessageBox.Goster("Hata: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // The message is shown first, then the exception is rethrown to the caller.
-                throw;
             }
         }
         #endregion
@@ -373,11 +370,13 @@ namespace QuaroRen
         private void iDatabaseSetting_ItemClick(object sender, ItemClickEventArgs e)
         {
 
-            DBCONNECT frm = new DBCONNECT();
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (DBCONNECT frm = new DBCONNECT())
             {
-                MessageBox.Goster("Ayarlarınız kaydedildi. Çıkarken hafızaya alınır.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    MessageBox.Goster("Ayarlarınız kaydedildi. Çıkarken hafızaya alınır.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
+                }
             }
         }
         #endregion Buttons

@@ -55,9 +55,14 @@ namespace QuaroRen
                     {
                         throw new Exception("Pasif durumda kullanýcý giriþi yapamazsýnýz.");
                     }
-                    if (S != SrcPassword.ToString())
+                    if (!Fonksiyonlar.PasswordMatches(S, SrcPassword.ToString()))
                     {
                         throw new Exception("Girmiþ olduðunuz parola yanlýþ!");
+                    }
+                    // A password still stored as typed is replaced by its hash.
+                    if (!Fonksiyonlar.IsPasswordHash(SrcPassword.ToString()))
+                    {
+                        Genel.connection.TekWorth("UPDATE KULLANICILAR SET K_SIFRE=@K_SIFRE WHERE K_KULLANICI_ID=@KULLANICI_ID", new SqlParameter[] { Genel.connection.SetParameter("@K_SIFRE", SqlDbType.NVarChar, Fonksiyonlar.PasswordHash(S), 0), Genel.connection.SetParameter("@KULLANICI_ID", SqlDbType.NVarChar, ID, 0) });
                     }
                     Genel.UserCode = ID;
 
@@ -113,7 +118,14 @@ namespace QuaroRen
         private void ThreadStarting()
         {
             System.Threading.Thread.Sleep(500);
-            Invoke(new MethodInvoker(Focos));
+            try
+            {
+                Invoke(new MethodInvoker(Focos));
+            }
+            catch (InvalidOperationException)
+            {
+                // The form was closed within the half second: nothing left to focus.
+            }
             _closingThread.Abort();
         }
         private void Focos()

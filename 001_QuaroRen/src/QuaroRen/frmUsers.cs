@@ -22,6 +22,8 @@ namespace QuaroRen
         private Button btnNew;
         private Button btnSave;
         private Button btnClose;
+        // The K_SIFRE of the user being edited: kept as it is when the password box is not changed.
+        private string storedPassword;
 
         public frmUsers()
         {
@@ -49,7 +51,7 @@ namespace QuaroRen
             DataRowView row = (DataRowView)grdUsers.Rows[e.RowIndex].DataBoundItem;
             txtUser.Text = row["K_KULLANICI_ID"].ToString();
             txtUser.ReadOnly = true;
-            txtPassword.Text = row["K_SIFRE"].ToString();
+            txtPassword.Text = storedPassword = row["K_SIFRE"].ToString();
             chkActive.Checked = Convert.ToBoolean(row["K_AKTIFMI"]);
             chkGorusDegistir.Checked = Convert.ToBoolean(row["K_GORUS_DEGISTIR_YETKI"]);
             chkBilgiVer.Checked = Convert.ToBoolean(row["K_BILGI_VER_YETKI"]);
@@ -61,6 +63,7 @@ namespace QuaroRen
             txtUser.Text = "";
             txtUser.ReadOnly = false;
             txtPassword.Text = "";
+            storedPassword = null;
             chkActive.Checked = true;
             chkGorusDegistir.Checked = false;
             chkBilgiVer.Checked = false;
@@ -82,7 +85,7 @@ namespace QuaroRen
                 Genel.connection.Save(sql, new[]
                 {
                     Genel.connection.SetParameter("@K_KULLANICI_ID", SqlDbType.NVarChar, txtUser.Text.Trim(), 0),
-                    Genel.connection.SetParameter("@K_SIFRE", SqlDbType.NVarChar, txtPassword.Text, 0),
+                    Genel.connection.SetParameter("@K_SIFRE", SqlDbType.NVarChar, txtPassword.Text == storedPassword ? storedPassword : Fonksiyonlar.PasswordHash(txtPassword.Text), 0),
                     Genel.connection.SetParameter("@K_AKTIFMI", SqlDbType.Bit, chkActive.Checked, 0),
                     Genel.connection.SetParameter("@K_GORUS_DEGISTIR_YETKI", SqlDbType.Bit, chkGorusDegistir.Checked, 0),
                     Genel.connection.SetParameter("@K_BILGI_VER_YETKI", SqlDbType.Bit, chkBilgiVer.Checked, 0),
