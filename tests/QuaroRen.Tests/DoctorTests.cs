@@ -62,6 +62,11 @@ namespace QuaroRen.Tests
                 Ui.Get<ComboBoxEdit>(form, "MobStrTitleEdit").EditValue = "Uzm.Dr.";
                 Click(form, "barBtnEdit");
                 Assert.Equal("Can Yıldız Uzm.|Uzm.Dr.", Scalar("SELECT STR_DoctorDescription + '|' + STR_Title FROM tblDoctor WHERE STR_DoctorName = N'Can'"));
+                // A title typed that is not in the list: Edit reports it as Save does.
+                Ui.Get<ComboBoxEdit>(form, "MobStrTitleEdit").EditValue = "Diş Hekimi";
+                int before = Ui.Messages.Count;
+                Click(form, "barBtnEdit");
+                Assert.StartsWith("Hata: ", Ui.NextMessage(before));
 
                 grid.FocusedRowHandle = 0;
                 Ui.Answer(DialogResult.Yes);
@@ -92,6 +97,11 @@ namespace QuaroRen.Tests
                     Click(form, "barBtnSave");
                     Assert.Equal("Kayıt Uyarı: " + messages[blank], Ui.NextMessage(before));
                 }
+                // A title typed that is not in the list is no title.
+                Fill(form, full[0], full[1], full[2], full[3], "Diş Hekimi", full[5]);
+                int typed = Ui.Messages.Count;
+                Click(form, "barBtnSave");
+                Assert.Equal("Kayıt Uyarı: " + messages[4], Ui.NextMessage(typed));
                 Assert.Equal(0, Scalar("SELECT COUNT(*) FROM tblDoctor"));
             }
         }

@@ -372,7 +372,7 @@ namespace QuaroRen
             this.MobStrMobilePhoneEdit.EditValue = "__________";
             this.MobStrMobilePhoneEdit.Location = new System.Drawing.Point(90, 128);
             this.MobStrMobilePhoneEdit.Name = "MobStrMobilePhoneEdit";
-            this.MobStrMobilePhoneEdit.Properties.Mask.EditMask = "@";
+            this.MobStrMobilePhoneEdit.Properties.Mask.EditMask = "0000000000";
             this.MobStrMobilePhoneEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
             this.MobStrMobilePhoneEdit.Size = new System.Drawing.Size(167, 20);
             this.MobStrMobilePhoneEdit.StyleController = this.dataLayoutControl1;
@@ -383,8 +383,8 @@ namespace QuaroRen
             this.MobStrEmailEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tblDoctorBindingSource, "STR_Email", true));
             this.MobStrEmailEdit.Location = new System.Drawing.Point(90, 152);
             this.MobStrEmailEdit.Name = "MobStrEmailEdit";
-            this.MobStrEmailEdit.Properties.Mask.EditMask = "@";
-            this.MobStrEmailEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
+            this.MobStrEmailEdit.Properties.Mask.EditMask = "[\\w.%+-]+@[\\w-]+(\\.[\\w-]+)+";
+            this.MobStrEmailEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.MobStrEmailEdit.Size = new System.Drawing.Size(167, 20);
             this.MobStrEmailEdit.StyleController = this.dataLayoutControl1;
             this.MobStrEmailEdit.TabIndex = 11;
@@ -394,7 +394,7 @@ namespace QuaroRen
             this.MobStrIDNoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tblDoctorBindingSource, "STR_IDNo", true));
             this.MobStrIDNoEdit.Location = new System.Drawing.Point(90, 176);
             this.MobStrIDNoEdit.Name = "MobStrIDNoEdit";
-            this.MobStrIDNoEdit.Properties.Mask.EditMask = "@";
+            this.MobStrIDNoEdit.Properties.Mask.EditMask = "00000000000";
             this.MobStrIDNoEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
             this.MobStrIDNoEdit.Size = new System.Drawing.Size(167, 20);
             this.MobStrIDNoEdit.StyleController = this.dataLayoutControl1;
@@ -405,8 +405,6 @@ namespace QuaroRen
             this.MobLogDoserEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.tblDoctorBindingSource, "LOG_Doser", true));
             this.MobLogDoserEdit.Location = new System.Drawing.Point(90, 200);
             this.MobLogDoserEdit.Name = "MobLogDoserEdit";
-            this.MobLogDoserEdit.Properties.Mask.EditMask = "Dişçi Sizincesi %30 Penaltı Uygulamak İstiyor Musunuz?";
-            this.MobLogDoserEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.MobLogDoserEdit.Size = new System.Drawing.Size(167, 20);
             this.MobLogDoserEdit.StyleController = this.dataLayoutControl1;
             this.MobLogDoserEdit.TabIndex = 13;

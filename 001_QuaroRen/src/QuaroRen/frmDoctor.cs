@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace QuaroRen
@@ -104,8 +105,8 @@ namespace QuaroRen
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                // Title and type share one check and one message. Both must have a value.
-                if (MobStrTitleEdit.Text == string.Empty || MobStrDoctorTypeEdit.Text == string.Empty)
+                // Title and type share one check and one message. Both must have an item of their list.
+                if (MobStrTitleEdit.SelectedItem == null || MobStrDoctorTypeEdit.SelectedItem == null)
                 {
                     MessageBox.Goster(
                         "Lütfen Unvan Alanını Doldurunuz.", "Kayıt Uyarı",
@@ -122,9 +123,8 @@ namespace QuaroRen
                     return;
 
                 // The procedure gets its arguments by position, so this list must follow the
-                // procedure's parameter order. SelectedItem must be set on both combo boxes and
-                // the photo editor must hold an image. Otherwise this throws and the catch below
-                // reports it.
+                // procedure's parameter order. The photo editor must hold an image. Otherwise this
+                // throws and the catch below reports it.
                 Genel.connection.TekWorth(
                     "exec SP_PRC_INSERTINTO_tblDoctorSettings @STR_DoctorName, @STR_DoctorDescription, @STR_DoctorIMEDescription, @INT_RGBColor, " +
                     "@IMA_Photo, @STR_Title, @STR_DoctorType, @STR_MobilePhone, @STR_Email, " +
@@ -163,35 +163,42 @@ namespace QuaroRen
         {
             // Edit writes the current editor values straight to the update procedure. There is no
             // separate edit mode, and rows with an ID of zero or less are ignored.
-            DataRowView row = (DataRowView)tblDoctorBindingSource.CurrencyManager.Current;
+            try
+            {
+                DataRowView row = (DataRowView)tblDoctorBindingSource.CurrencyManager.Current;
 
-            if (Convert.ToInt32(row["INT_DoctorID"]) > 0)
-                { 
-                    // Same positional order as the insert, with INT_DoctorID appended last.
-                    Genel.connection.TekWorth(
-                    "exec SP_PRC_UPDATEINTO_tblDoctorSettings @STR_DoctorName, @STR_DoctorDescription, @STR_DoctorIMEDescription, @INT_RGBColor, " +
-                    "@IMA_Photo, @STR_Title, @STR_DoctorType, @STR_MobilePhone, @STR_Email, " +
-                    "@STR_IDNo, @LOG_Doser, @STR_Address, @INT_DoctorID",
-                    Genel.connection.SetParameter("@STR_DoctorName", SqlDbType.VarChar, MobStrDoctorNameEdit.Text),
-                    Genel.connection.SetParameter("@STR_DoctorDescription", SqlDbType.VarChar, MobStrDoctorDescriptionEdit.Text),
-                    Genel.connection.SetParameter("@STR_DoctorIMEDescription", SqlDbType.VarChar, MobStrDoctorIMEDescriptionEdit.Text),
-                    Genel.connection.SetParameter("@INT_RGBColor", SqlDbType.Int, MobIntRGBColorEdit.Color.ToArgb()),
-                    Genel.connection.SetParameter("@IMA_Photo", SqlDbType.Image, Fonksiyonlar.PictureToByte(MobImaDoctorPhotoEdit.Image, MobImaDoctorPhotoEdit.Image.Size)),
-                    Genel.connection.SetParameter("@STR_Title", SqlDbType.VarChar, MobStrTitleEdit.SelectedItem.ToString()),
-                    Genel.connection.SetParameter("@STR_DoctorType", SqlDbType.VarChar, MobStrDoctorTypeEdit.SelectedItem.ToString()),
-                    Genel.connection.SetParameter("@STR_MobilePhone", SqlDbType.VarChar, MobStrMobilePhoneEdit.Text),
-                    Genel.connection.SetParameter("@STR_Email", SqlDbType.VarChar, MobStrEmailEdit.Text),
-                    Genel.connection.SetParameter("@STR_IDNo", SqlDbType.VarChar, MobStrIDNoEdit.Text),
-                    Genel.connection.SetParameter("@LOG_Doser", SqlDbType.VarChar, MobLogDoserEdit.Text),
-                    Genel.connection.SetParameter("@STR_Address", SqlDbType.VarChar, MobStrAddressEdit.Text),
-                    Genel.connection.SetParameter("@INT_DoctorID", SqlDbType.Int, Convert.ToInt32(row["INT_DoctorID"]))
-                    );
+                if (Convert.ToInt32(row["INT_DoctorID"]) > 0)
+                    { 
+                        // Same positional order as the insert, with INT_DoctorID appended last.
+                        Genel.connection.TekWorth(
+                        "exec SP_PRC_UPDATEINTO_tblDoctorSettings @STR_DoctorName, @STR_DoctorDescription, @STR_DoctorIMEDescription, @INT_RGBColor, " +
+                        "@IMA_Photo, @STR_Title, @STR_DoctorType, @STR_MobilePhone, @STR_Email, " +
+                        "@STR_IDNo, @LOG_Doser, @STR_Address, @INT_DoctorID",
+                        Genel.connection.SetParameter("@STR_DoctorName", SqlDbType.VarChar, MobStrDoctorNameEdit.Text),
+                        Genel.connection.SetParameter("@STR_DoctorDescription", SqlDbType.VarChar, MobStrDoctorDescriptionEdit.Text),
+                        Genel.connection.SetParameter("@STR_DoctorIMEDescription", SqlDbType.VarChar, MobStrDoctorIMEDescriptionEdit.Text),
+                        Genel.connection.SetParameter("@INT_RGBColor", SqlDbType.Int, MobIntRGBColorEdit.Color.ToArgb()),
+                        Genel.connection.SetParameter("@IMA_Photo", SqlDbType.Image, Fonksiyonlar.PictureToByte(MobImaDoctorPhotoEdit.Image, MobImaDoctorPhotoEdit.Image.Size)),
+                        Genel.connection.SetParameter("@STR_Title", SqlDbType.VarChar, MobStrTitleEdit.SelectedItem.ToString()),
+                        Genel.connection.SetParameter("@STR_DoctorType", SqlDbType.VarChar, MobStrDoctorTypeEdit.SelectedItem.ToString()),
+                        Genel.connection.SetParameter("@STR_MobilePhone", SqlDbType.VarChar, MobStrMobilePhoneEdit.Text),
+                        Genel.connection.SetParameter("@STR_Email", SqlDbType.VarChar, MobStrEmailEdit.Text),
+                        Genel.connection.SetParameter("@STR_IDNo", SqlDbType.VarChar, MobStrIDNoEdit.Text),
+                        Genel.connection.SetParameter("@LOG_Doser", SqlDbType.VarChar, MobLogDoserEdit.Text),
+                        Genel.connection.SetParameter("@STR_Address", SqlDbType.VarChar, MobStrAddressEdit.Text),
+                        Genel.connection.SetParameter("@INT_DoctorID", SqlDbType.Int, Convert.ToInt32(row["INT_DoctorID"]))
+                        );
 
-                    MessageBox.Goster("Kayıt Başarılı.",
-                         "İşlem Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Goster("Kayıt Başarılı.",
+                             "İşlem Bilgi", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    tblDoctorTableAdapter.Fill(dentisDataSet.tblDoctor);
-                }
+                        tblDoctorTableAdapter.Fill(dentisDataSet.tblDoctor);
+                    }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Goster("Hata: " + ex.Message, "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void barBtnDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -268,8 +275,8 @@ namespace QuaroRen
             if (openFileDialog1.ShowDialog() != DialogResult.OK)
                 return;
 
-            // Image.FromFile keeps the file open for as long as the image exists.
-            MobImaDoctorPhotoEdit.Image = Image.FromFile(openFileDialog1.FileName);
+            // The file is read into memory, so it is not kept open while the image exists.
+            MobImaDoctorPhotoEdit.Image = Fonksiyonlar.ByteToPicture(File.ReadAllBytes(openFileDialog1.FileName));
 
         }
     }
