@@ -78,14 +78,14 @@ public class BackupOperations : Form
                 // Controls belong to the UI thread, so every state change from the worker goes
                 // through Invoke. Invoke blocks until the UI has applied the change.
                 this.Invoke((MethodInvoker)BackupStart);
+                ClassSqlSrvConnect bagla = null;
                 try
                 {
-                    ClassSqlSrvConnect bagla = DBCONNECT.Bagla();
+                    bagla = DBCONNECT.Bagla();
                     bagla.Open();
                     // Single quotes in the path are doubled so the path stays inside the T-SQL
                     // string literal; a path like C:\O'Brien\x.bak is sent as C:\O''Brien\x.bak.
                     bagla.Save(AppResources.BackUpSQLCommand + vtadi + "' FROM DISK = '" + yedekdosya.Replace("'", "''") + "' WITH REPLACE", null, false);
-                    bagla.Close();
 
                     this.Invoke((MethodInvoker)BackupFinished);
 
@@ -98,6 +98,11 @@ public class BackupOperations : Form
                     this.Invoke((MethodInvoker)BackupError);
                     MessageBox.Goster(AppResources.strBackupRestoreError + ex.Message
                             , AppResources.strErrorTitle);
+                }
+                finally
+                {
+                    if (bagla != null)
+                        bagla.Close();
                 }
                 // Runs after both success and failure. It re-enables the controls and stops the
                 // marquee, so the form never stays locked.
@@ -125,16 +130,16 @@ public class BackupOperations : Form
             System.Threading.Thread t1 = new System.Threading.Thread(delegate()
             {
                 this.Invoke((MethodInvoker)AfterLoad);
+                ClassSqlSrvConnect bagla = null;
                 try
                 {
-                    ClassSqlSrvConnect bagla = DBCONNECT.Bagla();
+                    bagla = DBCONNECT.Bagla();
                     bagla.Open();
                     // The file path goes in before the database name. The command is built from
                     // resource fragments, so their order must match this concatenation.
                     bagla.Save(AppResources.BackUpCommand + yedekdosya.Replace("'", "''") +
                         AppResources.BackUpDatabaseCommand + vtadi +
                         AppResources.BackUpOptions, null, false);
-                    bagla.Close();
                     this.Invoke((MethodInvoker)LoadFinishedSuccessfully);
                     MessageBox.Goster(AppResources.strBackupDBSuccess
                     , AppResources.strBilgi);
@@ -146,6 +151,11 @@ public class BackupOperations : Form
                     MessageBox.Goster(
                         AppResources.strBackupDBErrorMessagePre + ex.Message
                         , AppResources.strErrorTitle);
+                }
+                finally
+                {
+                    if (bagla != null)
+                        bagla.Close();
                 }
                 // Same as the restore path: this unlocks the form whatever the outcome.
                 this.Invoke((MethodInvoker)LoadFinished);

@@ -65,9 +65,9 @@ public class DBCONNECT : Form
         try
         {
             string tt = Application.StartupPath;
-            // Every "\Client" is removed from the startup path: "C:\App\Client" gives
-            // "C:\App\script.sql".
-            tt = tt.Replace("\\Client", "") + "\\";
+            // Every folder named Client is removed from the startup path: "C:\App\Client" gives
+            // "C:\App\script.sql", and "C:\Clients" keeps its name.
+            tt = (tt + "\\").Replace("\\Client\\", "\\");
             script = tt + "script.sql";
         }
         catch (Exception)
@@ -262,16 +262,17 @@ public class DBCONNECT : Form
             return null;
         if (!radioButton_integratedSecurityYes.Checked && string.IsNullOrEmpty(textBox_UserName.Text))
             return null;
-        // Saving first is what lets Bagla() see the form's values, because Bagla reads only the
-        // stored settings. When reg is false nothing is written, so the connection is built from
-        // whatever was stored before.
+        // Saving first takes the form's values into the fields (and into the stored settings when
+        // reg is true); the connection is built from those fields, never from what was stored
+        // before.
         Ayarlari_kaydet();
-        return Bagla();
+        return new ClassSqlSrvConnect(
+            ClassSqlSrvConnect.connection_string(Integrated, Server, "", "", Username, Password));
     }
 
     /// <summary>
-    /// Attaches existing files, with logical names vtadi and vtadi_log. Failures are caught here
-    /// and the caller gets no signal.
+    /// Attaches existing files, with logical names vtadi and vtadi_log. Failures reach the caller;
+    /// the connection is closed either way.
     /// </summary>
     public static void Attach(string vtadi, string mdf, string ldf)
     {
@@ -284,10 +285,6 @@ public class DBCONNECT : Form
             baglan.Save("use [master] CREATE DATABASE " + QuoteName(vtadi) +
                 " ON ( NAME = N'" + QuoteLiteral(vtadi) + "', FILENAME = N'" + QuoteLiteral(mdf) +
                 "'), ( NAME = N'" + QuoteLiteral(vtadi) + "_log', FILENAME = N'" + QuoteLiteral(ldf) + "') FOR ATTACH;", null, false);
-        }
-        catch (Exception ex)
-        {
-            ex.ToString();
         }
         finally
         {
@@ -310,38 +307,48 @@ public class DBCONNECT : Form
             // A failed Open ends the method before anything is created.
             throw new Exception("DG019: Error Connecting Database.");
         }
-        baglan.Save("use [master] CREATE DATABASE " + QuoteName(vtadi) + " " + vtyeri, null, false);
-
-        //veritabanının bağlantı parametreleri oluşturuluyor
-        baglan = new ClassSqlSrvConnect(
-                ClassSqlSrvConnect.connection_string(
-                    SettingsSave.AyarGetir("Integrated") == "Windows Auth" ? true : false,
-                    SettingsSave.AyarGetir("Server"), "", vtadi,
-                    SettingsSave.AyarGetir("Username"), SettingsSave.AyarGetir("Password")));
-
-        //tabloalr oluşturuluyor Dosyadan okunuyor
-        string line = "";
-        // The file is decoded as UTF-16 little-endian unless it starts with a byte order mark,
-        // which overrides the encoding.
-        using (StreamReader reader = new StreamReader(dosyaadi, Encoding.GetEncoding("UTF-16")))
+        try
         {
-            string templine = "";
-            while ((line = reader.ReadLine()) != null)
-            {
+            baglan.Save("use [master] CREATE DATABASE " + QuoteName(vtadi) + " " + vtyeri, null, false);
+            baglan.Close();
 
-                // A line that is only GO, with surrounding whitespace ignored and case kept, ends
-                // a batch, and each batch is sent separately. Text after the last GO is never
-                // sent: "A\nGO\nB" runs only A.
-                if (line.Trim() == "GO".Trim())
+            //veritabanının bağlantı parametreleri oluşturuluyor
+            baglan = new ClassSqlSrvConnect(
+                    ClassSqlSrvConnect.connection_string(
+                        SettingsSave.AyarGetir("Integrated") == "Windows Auth" ? true : false,
+                        SettingsSave.AyarGetir("Server"), "", vtadi,
+                        SettingsSave.AyarGetir("Username"), SettingsSave.AyarGetir("Password")));
+
+            //tabloalr oluşturuluyor Dosyadan okunuyor
+            string line = "";
+            // The file is decoded as UTF-16 little-endian unless it starts with a byte order
+            // mark, which overrides the encoding.
+            using (StreamReader reader = new StreamReader(dosyaadi, Encoding.GetEncoding("UTF-16")))
+            {
+                string templine = "";
+                while ((line = reader.ReadLine()) != null)
                 {
+
+                    // A line that is only GO, with surrounding whitespace ignored and case kept,
+                    // ends a batch, and each batch is sent separately. Text after the last GO is
+                    // sent as a batch of its own: "A\nGO\nB" runs A, then B.
+                    if (line.Trim() == "GO".Trim())
+                    {
+                        baglan.vtSave(vtadi, templine, null, false);
+                        templine = "";
+                    }
+                    else
+                    {
+                        templine = templine + line + "\n";
+                    }
+                }
+                if (templine.Trim() != "")
                     baglan.vtSave(vtadi, templine, null, false);
-                    templine = "";
-                }
-                else
-                {
-                    templine = templine + line + "\n";
-                }
             }
+        }
+        finally
+        {
+            baglan.Close();
         }
     }
 
@@ -462,19 +469,24 @@ public class DBCONNECT : Form
         if (MessageBox.Goster("Database : Are there some settings？.", "Script", MessageBoxButtons.YesNo) != DialogResult.Yes)
             if (MessageBox.Goster(comboBox_DataBase.Text + ".\nDatabase : Do you only want to delete one??", "Script", MessageBoxButtons.YesNo) != DialogResult.No)
             {
+                ClassSqlSrvConnect baglan = null;
                 try
                 {
                     string temp = comboBox_DataBase.Text;
                     comboBox_DataBase.Text = "";
-                    ClassSqlSrvConnect baglan = Bagla_form();
+                    baglan = Bagla_form();
                     baglan.Open();
                     baglan.Save("\ndrop database " + QuoteName(temp), null, false);
-                    baglan.Close();
                     MessageBox.Goster("Database Deleted", "Script");
                 }
                 catch (Exception x)
                 {
                     MessageBox.Goster("Error Deleting Database : " + x.Message, "Error");
+                }
+                finally
+                {
+                    if (baglan != null)
+                        baglan.Close();
                 }
             }
     }
@@ -505,14 +517,14 @@ public class DBCONNECT : Form
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 ldf = fd.FileName;
+                ClassSqlSrvConnect baglan = null;
                 try
                 {
-                    ClassSqlSrvConnect baglan = Bagla_form();
+                    baglan = Bagla_form();
                     baglan.Open();
                     baglan.Save("use [master] CREATE DATABASE " + QuoteName(dataBase) +
                         " ON ( NAME = N'" + QuoteLiteral(dataBase) + "', FILENAME = N'" + QuoteLiteral(mdf) +
                         "'), ( NAME = N'" + QuoteLiteral(dataBase) + "_log', FILENAME = N'" + QuoteLiteral(ldf) + "') FOR ATTACH;", null, false);
-                    baglan.Close();
                     MessageBox.Goster("Database Attached", "Script");
                 }
                 catch (Exception x)
@@ -521,6 +533,8 @@ public class DBCONNECT : Form
                 }
                 finally
                 {
+                    if (baglan != null)
+                        baglan.Close();
                     comboBox_DataBase.Text = dataBase;
                 }
             }
@@ -536,13 +550,13 @@ public class DBCONNECT : Form
         {
             string temp = comboBox_DataBase.Text;
             comboBox_DataBase.Text = "";
+            ClassSqlSrvConnect baglan = null;
             try
             {
-                ClassSqlSrvConnect baglan = Bagla_form();
+                baglan = Bagla_form();
                 baglan.Open();
 
                 baglan.Save("exec sp_detach_db N'" + QuoteLiteral(temp) + "'", null, false);
-                baglan.Close();
                 MessageBox.Goster("Database Detached", "Script");
             }
             catch (Exception x)
@@ -551,6 +565,8 @@ public class DBCONNECT : Form
             }
             finally
             {
+                if (baglan != null)
+                    baglan.Close();
                 comboBox_DataBase.Text = temp;
             }
 
@@ -560,6 +576,7 @@ public class DBCONNECT : Form
     private void Export(object sender, EventArgs e)
     {
         string ActiveDB = comboBox_DataBase.Text;
+        ClassSqlSrvConnect baglan = null;
 
         try
         {
@@ -576,13 +593,12 @@ public class DBCONNECT : Form
             {
                 comboBox_DataBase.Text = "";
                 string dosya = fd.FileName;
-                ClassSqlSrvConnect baglan = Bagla_form();
+                baglan = Bagla_form();
                 baglan.Open();
 
                 // The path is resolved on the server's disk. WITH INIT overwrites existing backup
                 // sets in that file.
                 baglan.Save("Backup database " + QuoteName(ActiveDB) + " to disk='" + QuoteLiteral(dosya) + "' with init", null, false);
-                baglan.Close();
                 MessageBox.Goster("The Database Backup filed Successfully ", "Script");
             }
         }
@@ -592,6 +608,8 @@ public class DBCONNECT : Form
         }
         finally
         {
+            if (baglan != null)
+                baglan.Close();
             comboBox_DataBase.Text = ActiveDB;
         }
     }
@@ -600,6 +618,7 @@ public class DBCONNECT : Form
     {
         // Read before the dialog so the finally block can restore it whatever happens.
         string ActiveDB = comboBox_DataBase.Text;
+        ClassSqlSrvConnect baglan = null;
         try
         {
             OpenFileDialog fd = new OpenFileDialog();
@@ -613,11 +632,10 @@ public class DBCONNECT : Form
             {
                 comboBox_DataBase.Text = "";
                 string dosya = fd.FileName;
-                ClassSqlSrvConnect baglan = Bagla_form();
+                baglan = Bagla_form();
                 baglan.Open();
 
                 baglan.Save("restore database " + QuoteName(ActiveDB) + " from disk='" + QuoteLiteral(dosya) + "'", null, false);
-                baglan.Close();
                 MessageBox.Goster("Database Restore filed Successfully", "Script");
             }
         }
@@ -627,6 +645,8 @@ public class DBCONNECT : Form
         }
         finally
         {
+            if (baglan != null)
+                baglan.Close();
             comboBox_DataBase.Text = ActiveDB;
         }
     }
@@ -640,8 +660,8 @@ public class DBCONNECT : Form
             // Empty text throws here and the message goes to the log.
             char c = textBox_SQL.Text[0];
             // Text starting with S or s is read into the grid. Everything else runs as a
-            // non-query, and the affected-row count is logged. " SELECT" with a leading space
-            // takes the non-query path.
+            // non-query, and the affected-row count or the error is logged. " SELECT" with a
+            // leading space takes the non-query path.
             if (c == 'S' || c == 's')
             {
                 DataTable dt = new DataTable();
@@ -657,8 +677,9 @@ public class DBCONNECT : Form
                     richTextBox_log.Text += c1.ExecuteNonQuery() + " col.\n";
                     c1.Dispose();
                 }
-                catch (Exception)
+                catch (Exception x)
                 {
+                    richTextBox_log.Text += x.Message + "\n";
                 }
                 tabControl1.SelectedIndex = 0;
             }
@@ -727,8 +748,9 @@ public class DBCONNECT : Form
                             while ((line = reader.ReadLine()) != null)
                             {
 
-                                // Same GO splitting as TablolariEkle. Here an exception from one
-                                // batch is caught, so the later batches still run.
+                                // Same GO splitting as TablolariEkle, text after the last GO
+                                // included. Here an exception from one batch is caught, so the
+                                // later batches still run.
                                 if (line.Trim() == "GO".Trim())
                                 {
                                     try
@@ -746,11 +768,25 @@ public class DBCONNECT : Form
                                     templine = templine + line + "\n";
                                 }
                             }
+                            if (templine.Trim() != "")
+                            {
+                                try
+                                {
+                                    bgl.vtSave(ds, templine, null, false);
+                                }
+                                catch (Exception x)
+                                {
+                                    x.ToString();
+                                }
+                            }
                         }
                         // Runs only after every batch has been sent. If it fails, the error box
-                        // appears and the success box at 677 still follows.
+                        // appears instead of the success box.
                         Fonksiyonlar.DefaultValues(bgl);
-
+                        this.Invoke((MethodInvoker)(delegate()
+                        {
+                            MessageBox.Goster("Operation Succesfull", "Operation Success");
+                        }));
                     }
                     catch (Exception x)
                     {
@@ -761,10 +797,10 @@ public class DBCONNECT : Form
                                 ) + x.Message, "Error");
                         }));
                     }
-                    this.Invoke((MethodInvoker)(delegate()
+                    finally
                     {
-                        MessageBox.Goster("Operation Succesfull", "Operation Success");
-                    }));
+                        bgl.Close();
+                    }
                 }
                 catch (Exception x)
                 {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -72,6 +73,18 @@ namespace QuaroRen.Tests
                 Ui.Get<TextBox>(dialog, "textBox_Password").Text = "wrong";
                 Assert.StartsWith("Server Connection Attempt : Connection Failed.", Menu(dialog, "testToolStripMenuItem"));
             }
+            // A dialog that keeps no settings connects with what is typed in it, not with the
+            // stored (now wrong) password.
+            using (DBCONNECT typed = new DBCONNECT(false))
+            {
+                typed.Show();
+                Ui.Get<ComboBox>(typed, "comboBox_Server").Text = "127.0.0.1," + SqlServerStandIn.Port;
+                Ui.Get<RadioButton>(typed, "radioButton_integratedSecurityNo").Checked = true;
+                Ui.Get<TextBox>(typed, "textBox_UserName").Text = SqlServerStandIn.User;
+                Ui.Get<TextBox>(typed, "textBox_Password").Text = SqlServerStandIn.Password;
+                Assert.Equal("Server Connection Test: Connection Successful...", Menu(typed, "testToolStripMenuItem"));
+                Assert.Equal("wrong", SettingsSave.AyarGetir("Password"));
+            }
         }
 
         [Fact]
@@ -98,6 +111,32 @@ namespace QuaroRen.Tests
                 Assert.Equal("Script: Database Deleted", Menu(dialog, "deleteToolStripMenuItem", DialogResult.No, DialogResult.Yes));
                 Assert.DoesNotContain(name, Databases());
             }
+        }
+
+        [Fact]
+        public void ScriptsWhoseLastBatchHasNoClosingGoRunItToo()
+        {
+            // The shipped scripts, each without its last GO line.
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "quaroren-script-" + Guid.NewGuid().ToString("N"))).FullName;
+            foreach (string file in new[] { "script.sql", "Setting.sql" })
+            {
+                string text = File.ReadAllText(Path.Combine(Path.GetDirectoryName(SqlServerStandIn.Script), file), Encoding.Unicode);
+                File.WriteAllText(Path.Combine(folder, file), text.Substring(0, text.LastIndexOf("GO", StringComparison.Ordinal)), Encoding.Unicode);
+            }
+            string name = "Created" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (DBCONNECT dialog = Open(name))
+            {
+                Ui.Get<TextBox>(dialog, "textBox1").Text = Path.Combine(folder, "script.sql");
+                Assert.Equal("Script: Operation Successful", Menu(dialog, "createToolStripMenuItem"));
+                Ui.WaitFor(() => Ui.Get<MenuStrip>(dialog, "menuStrip1").Enabled);
+                // The script's last batch makes BP0677.
+                Scalar(name, "exec BP0677 0, 0, N'a', N'b'");
+
+                Assert.Equal("Operation Success: Operation Succesfull", Menu(dialog, "yedekVeriTabanıToolStripMenuItem"));
+                Assert.True(Convert.ToInt32(Scalar(name, "SELECT COUNT(*) FROM tblFixed")) > 0);
+                Ui.WaitFor(() => Ui.Get<MenuStrip>(dialog, "menuStrip1").Enabled);
+            }
+            Directory.Delete(folder, true);
         }
 
         [Fact]
