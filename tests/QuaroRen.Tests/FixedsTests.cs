@@ -54,6 +54,15 @@ namespace QuaroRen.Tests
                 Assert.Equal(new[] { "Bilgisayar" }, Listed(form));
                 Assert.Equal(1, Banks("Fixed Asset Item"));
                 Assert.Equal("Bilgisayar", Genel.connection.TekWorth("SELECT bank_name FROM tblBanks"));
+
+                // The payment document processes are listed, and the nations get no bank rows.
+                category.SelectedItem = "Paydoc Processes";
+                Save(form, "Fatura");
+                Assert.Equal(10, Genel.connection.TekWorth("SELECT langres FROM tblFixed WHERE cls_category = N'Paydoc Processes'"));
+                category.EditValue = "Hotel Registry Nation";
+                Save(form, "Türk");
+                Assert.Equal(new[] { "Türk" }, Listed(form));
+                Assert.Equal(0, Banks("Hotel Registry Nation"));
             }
         }
     }

@@ -116,6 +116,16 @@ namespace QuaroRen.Tests
                 Click(form, "barSave");
                 Assert.Equal("Yardım: Lütfen Lot Numarasını Giriniz.", Ui.NextMessage(before + 2));
                 Assert.Equal(0, Scalar("SELECT COUNT(*) FROM tblPrescription"));
+
+                // The next new prescription asks for its own card again.
+                Ui.Get<TextEdit>(form, "batch").Text = "L1";
+                Click(form, "barSave");
+                Click(form, "barBtnNewRegistration");
+                Ui.Get<TextEdit>(form, "description").Text = "2";
+                Ui.Get<TextEdit>(form, "batch").Text = "L2";
+                Click(form, "barSave");
+                Assert.Equal("Yardım: Lütfen Bir Kart Seçiniz.", Ui.NextMessage(before + 4));
+                Assert.Equal(1, Scalar("SELECT COUNT(*) FROM tblPrescription"));
             }
         }
 
@@ -127,22 +137,50 @@ namespace QuaroRen.Tests
                 GridView grid = Ui.Get<GridView>(form, "gridView1");
                 Assert.Equal(0, grid.RowCount);
                 // Another workstation adds a prescription.
-                object[] values = { 1, DateTime.Today, "4", "L9", "1" };
-                Genel.connection.TekWorth("spInsertPrescription", new[] { "@KartID", "@Tarih", "@Aciklama", "@LotNumarasi", "@Miktar" }
+                object[] values = { 1, DateTime.Today, "Parol 500", "L9", "1" };
+                Action elsewhere = () => Genel.connection.TekWorth("spInsertPrescription", new[] { "@KartID", "@Tarih", "@Aciklama", "@LotNumarasi", "@Miktar" }
                     .Select((name, i) => Genel.connection.SetParameter(name, i == 0 ? SqlDbType.Int : i == 1 ? SqlDbType.DateTime : SqlDbType.VarChar, values[i])).ToArray(), true);
+                elsewhere();
                 Assert.Equal(0, grid.RowCount);
                 Ui.Call(form, "WaitCounter_Tick", null, EventArgs.Empty);
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal(0, Scalar("SELECT COUNT(*) FROM tblLog"));
+
+                // Its text description does not stop the edit button (enabled by Cancel, as the
+                // list was empty when the form opened).
+                Click(form, "barCancel");
+                Ui.Get<TextEdit>(form, "batch").Text = "L8";
+                form.ValidateChildren();
+                Click(form, "barDelete");
+                Assert.Equal("L8", Scalar("SELECT LotNumarasi FROM tblPrescription"));
+
+                // A prescription being typed here outlives a change logged meanwhile, and is saved.
+                Click(form, "barBtnNewRegistration");
+                PickCard(form, r => r.Index == 0);
+                Ui.Get<TextEdit>(form, "description").Text = "5";
+                Ui.Get<TextEdit>(form, "batch").Text = "L1";
+                elsewhere();
+                Ui.Call(form, "WaitCounter_Tick", null, EventArgs.Empty);
+                Click(form, "barSave");
+                Assert.Equal(3, grid.RowCount);
+                Assert.Equal(1, Scalar("SELECT COUNT(*) FROM tblPrescription WHERE Aciklama = '5'"));
             }
         }
 
         [Fact]
-        public void TheGridLayoutIsSavedOnCloseAndResetToDefault()
+        public void ClosingSavesAPendingPrescriptionAndTheGridLayout()
         {
             frmPrescription form = Open();
             Ui.Get<DevExpress.XtraGrid.Columns.GridColumn>(form, "colKartKodu").Visible = false;
+            // Closing with a new prescription typed in and answering Yes stores it.
+            Click(form, "barBtnNewRegistration");
+            PickCard(form, r => r.Index == 0);
+            Ui.Get<TextEdit>(form, "description").Text = "5";
+            Ui.Get<TextEdit>(form, "batch").Text = "L1";
+            Ui.Answer(DialogResult.Yes);
             form.Close();
+            Assert.True(form.IsDisposed);
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM tblPrescription"));
             using (frmPrescription again = new frmPrescription())
             {
                 again.Show();

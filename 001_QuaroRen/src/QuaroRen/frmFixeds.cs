@@ -72,7 +72,7 @@ namespace QuaroRen
             this.cboKategori.Location = new System.Drawing.Point(68, 9);
             this.cboKategori.Name = "cboKategori";
             this.cboKategori.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.cboKategori.Properties.Items.AddRange(new object[] {"Fixed Variable", "Fixed Asset Item", "Fixed Asset Category", "Fixed Asset Latency Periods", "Files Maintenance", "Fixed Variable", "Recurring Payments", "Group Maintenance", "Accrual Prepaid Expense", "Bank Maintenance", "Hotel Registry Categories", "Hotel Registry State", "Hotel Registry Currency", "Hotel Registry Nation"});
+            this.cboKategori.Properties.Items.AddRange(new object[] {"Fixed Variable", "Fixed Asset Item", "Fixed Asset Category", "Fixed Asset Latency Periods", "Files Maintenance", "Paydoc Processes", "Recurring Payments", "Group Maintenance", "Accrual Prepaid Expense", "Bank Maintenance", "Hotel Registry Categories", "Hotel Registry State", "Hotel Registry Currency", "Hotel Registry Nation"});
             this.cboKategori.Size = new System.Drawing.Size(245, 20);
             this.cboKategori.TabIndex = 1;
             cboKategori.SelectedIndexChanged += new System.EventHandler(cboKategori_SelectedIndexChanged);
@@ -195,6 +195,7 @@ namespace QuaroRen
                 // rows, Tag keeps its previous value.
                 lvFixeds.Tag = drFixeds["cls_ID"].ToString();
             }
+            drFixeds.Close();
         }
 
         private void cboKategori_SelectedIndexChanged(object sender, EventArgs e)
@@ -239,9 +240,8 @@ namespace QuaroRen
         }
 
         /// <summary>
-        /// Returns true for every category except these four. Any name not listed here, such as
-        /// "Hotel Registry Nation", gets a bank row. Save and delete both call this method, so they
-        /// stay paired.
+        /// Returns true for every category except these five. Any name not listed here gets a bank
+        /// row. Save and delete both call this method, so they stay paired.
         /// </summary>
         private bool Control_Bank(string _cboKategori)
         {
@@ -254,6 +254,8 @@ namespace QuaroRen
                 case "Hotel Registry State":
                     return false;
                 case "Hotel Registry Currency":
+                    return false;
+                case "Hotel Registry Nation":
                     return false;
                 default:
                     return true;

@@ -769,9 +769,10 @@ namespace QuaroRen
 
         private void barAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
-            // The new row becomes current, so the bound editors now edit it. The other buttons
-            // stay disabled until Save or Cancel.
+            // The new row becomes current, so the bound editors now edit it, and the card of an
+            // earlier pick is forgotten. The other buttons stay disabled until Save or Cancel.
             tblPrescriptionBindingSource.AddNew();
+            kartID.Tag = null;
             date.EditValue = DateTime.Now;
             barSave.Enabled = true;
             barDelete.Enabled = false;
@@ -787,8 +788,8 @@ namespace QuaroRen
         {
             try
             {
-                // Tag is set only by the card picker dialog. Text typed into the card field is not
-                // enough to pass this check.
+                // Tag is set only by the card picker dialog, and a new record starts without it.
+                // Text typed into the card field is not enough to pass this check.
                 if (kartID.Tag != null)
                 {
                     if (description.Text != string.Empty)
@@ -876,14 +877,14 @@ namespace QuaroRen
                 {
                     return;
                 }
-                // Every field of the current row is converted before the call. A DBNull or
-                // non-numeric value throws, and the catch shows the error without reloading.
+                // The card, date and ID of the current row are converted before the call. A DBNull
+                // or non-numeric value throws, and the catch shows the error without reloading.
                 Genel.connection.TekWorth("spDeletePrescription",
                     new[]
                     {
                         Genel.connection.SetParameter("@KartID", SqlDbType.Int, Convert.ToInt32(row["KartID"]), 0),
                         Genel.connection.SetParameter("@Tarih", SqlDbType.DateTime, Convert.ToDateTime(row["Tarih"]), 0),
-                        Genel.connection.SetParameter("@Aciklama", SqlDbType.Int, Convert.ToInt32(row["Aciklama"]), 0),
+                        Genel.connection.SetParameter("@Aciklama", SqlDbType.VarChar, row["Aciklama"], 0),
                         Genel.connection.SetParameter("@LotNumarasi", SqlDbType.VarChar, row["LotNumarasi"], 0),
                         Genel.connection.SetParameter("@Miktar", SqlDbType.VarChar, row["Miktar"], 0),
                         Genel.connection.SetParameter("@ReceteID", SqlDbType.VarChar, Convert.ToInt32(row["ID"]), 0)
@@ -933,11 +934,12 @@ namespace QuaroRen
             {
                 return;
             }
-            // Yes lets the form close, and any other answer keeps it open. Neither answer calls
-            // the insert.
+            // Yes saves the row as the Save button does and closes the form once it is stored;
+            // a row the save refuses keeps the form open. Any other answer keeps it open.
             if (MessageBox.Goster(Resources.SaveChangesQuestion, Resources.Help, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                e.Cancel = false;
+                barSave_ItemClick(null, null);
+                e.Cancel = barSave.Enabled;
                 return;
             }
             e.Cancel = true;
@@ -962,10 +964,15 @@ namespace QuaroRen
         /// <summary>
         /// Runs every 1000 ms while the form is active. The grid is refilled once for each returned
         /// row whose first column equals "tblPrescription", and that name is passed to the log
-        /// adapter's Delete.
+        /// adapter's Delete. While a new row is being added the log is left for a later tick, so
+        /// the refill does not discard that row.
         /// </summary>
         private void WaitCounter_Tick(object sender, EventArgs e)
         {
+            if (barSave.Enabled)
+            {
+                return;
+            }
             var dt = new DataTable();
             Genel.connection.dtVeriDoldur(dt, "spDoctorConnection", null, false);
             foreach (DataRow r in dt.Rows)
